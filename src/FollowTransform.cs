@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Copies targetTransform's position every frame, and its facing when faceForward is set.
+/// </summary>
+[System.Serializable]
+public class FollowTransform : MonoBehaviour
+{
+    public Transform targetTransform;
+    public bool faceForward;
+    private Transform thisTransform;
+
+
+    void Start()
+    {
+        thisTransform = transform;
+    }
+
+
+    void Update()
+    {
+        thisTransform.position = targetTransform.position;
+        if (faceForward)
+        {
+            thisTransform.forward = targetTransform.forward;
+        }
+    }
+}

@@ -1,0 +1,313 @@
+using System;
+/// <summary>
+/// One of the hidden-ninja levels. A hit marks this level done, counts progress and moves on to a
+/// random unfinished level, or to the menu at the goal.
+/// </summary>
+[Serializable]
+public class L16 : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Texture levelSixteen;
+	public UnityEngine.Texture ninja;
+	public UnityEngine.GUISkin mySkin;
+	public UnityEngine.GUISkin swordSkin;
+	public int roulette;
+	[NonSerialized()]
+	public static bool lSixteen;
+	public bool paused = false;
+	public float currentTimeScale = 0;
+	public float pauseTime = 0;
+	public UnityEngine.Texture bamboo;
+	public float timer;
+	public bool die;
+	public UnityEngine.Texture dead;
+	public object randRect;
+	public L16()
+	{
+	}
+	public virtual void Start()
+	{
+		roulette = 0;
+		// Time mode allows fifteen seconds from scene start.
+		timer = UnityEngine.Time.time + 15;
+		die = false;
+		if (M1.gauntlet || M1.endless)
+		{
+			// The exclusive maximum keeps x in 0..width-50, so the 48 pixel button is never cut
+			// off. At 1024 wide, x is at most 974.
+			randRect = new UnityEngine.Rect((float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.width - 49)), (float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.height - 49)), (float)48, (float)48);
+		}
+	}
+	public virtual void Update()
+	{
+		if (M1.timeMode && (timer <= UnityEngine.Time.time))
+		{
+			die = true;
+			// The death screen shows for one second before returning to the menu.
+			if (!(timer > (UnityEngine.Time.time - 1)))
+			{
+				UnityEngine.Application.LoadLevel("Menu 1");
+			}
+		}
+		// The expiry runs before the click test so a fresh window can open in the same frame.
+		if (!(pauseTime > UnityEngine.Time.time))
+		{
+			pauseTime = 0;
+		}
+		if (pauseTime == 0)
+		{
+			paused = false;
+		}
+		if (UnityEngine.Input.GetKeyDown("mouse 0"))
+		{
+			// A first click starts a 0.3 second window and a second click inside it pauses. With
+			// timeScale at 0, Time.time stops, so the window stays open while paused.
+			if (!paused && (pauseTime == 0))
+			{
+				pauseTime = UnityEngine.Time.time + 0.3f;
+			}
+			else
+			{
+				if (!paused && !(pauseTime < UnityEngine.Time.time))
+				{
+					paused = true;
+				}
+			}
+		}
+		currentTimeScale = 1;
+		if (paused == true)
+		{
+			UnityEngine.Time.timeScale = 0;
+		}
+		if (paused == false)
+		{
+			UnityEngine.Time.timeScale = currentTimeScale;
+		}
+		{
+			UnityEngine.Touch[] tempUnityEngine_Touchs = UnityEngine.Input.touches;
+			for (int i = 0; i < tempUnityEngine_Touchs.Length; i++)
+			{
+				UnityEngine.Touch theTouch = (UnityEngine.Touch)tempUnityEngine_Touchs[i];
+				if (!paused)
+				{
+				}
+				if (guiTexture.HitTest(theTouch.position))
+				{
+				}
+			}
+		}
+		// roulette stays 0 until a hit, so nothing loads earlier. Completed levels are passed
+		// over.
+		if (roulette == 1 && L1.lOne == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 1");
+		}
+		if (roulette == 2 && L2.lTwo == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 2");
+		}
+		if (roulette == 3 && L3.lThree == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 3");
+		}
+		if (roulette == 4 && L4.lFour == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 4");
+		}
+		if (roulette == 5 && L5.lFive == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 5");
+		}
+		if (roulette == 6 && L6.lSix == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 6");
+		}
+		if (roulette == 7 && L7.lSeven == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 7");
+		}
+		if (roulette == 8 && L8.lEight == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 8");
+		}
+		if (roulette == 9 && L9.lNine == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 9");
+		}
+		if (roulette == 10 && L10.lTen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 10");
+		}
+		if (roulette == 11 && L11.lEleven == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 11");
+		}
+		if (roulette == 12 && L12.lTwelve == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 12");
+		}
+		if (roulette == 13 && L13.lThirteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 13");
+		}
+		if (roulette == 14 && L14.lFourteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 14");
+		}
+		if (roulette == 15 && L15.lFifteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 15");
+		}
+		if (roulette == 16 && L16.lSixteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 16");
+		}
+		if (roulette == 17 && L17.lSeventeen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 17");
+		}
+		if (roulette == 18 && L18.lEighteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 18");
+		}
+		if (roulette == 19 && L19.lNineteen == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 19");
+		}
+		if (roulette == 20 && L20.lTwenty == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 20");
+		}
+		if (roulette == 21 && L21.lTwentyOne == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 21");
+		}
+		if (roulette == 22 && L22.lTwentyTwo == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 22");
+		}
+		if (roulette == 23 && L23.lTwentyThree == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 23");
+		}
+		if (roulette == 24 && L24.lTwentyFour == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 24");
+		}
+		if (roulette == 25 && L25.lTwentyFive == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 25");
+		}
+		if (roulette == 26 && L26.lTwentySix == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 26");
+		}
+		if (roulette == 27 && L27.lTwentySeven == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 27");
+		}
+		if (roulette == 28 && L28.lTwentyEight == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 28");
+		}
+		if (roulette == 29 && L29.lTwentyNine == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 29");
+		}
+		if (roulette == 30 && L30.lThirty == false)
+		{
+			UnityEngine.Application.LoadLevel("Level 30");
+		}
+		// After a hit, a level from 1 to 30 is drawn again every frame until an unfinished one is
+		// hit. With all thirty done, nothing here loads.
+		if (lSixteen == true)
+		{
+			roulette = UnityEngine.Random.Range(1, 31);
+		}
+	}
+	public virtual void OnGUI()
+	{
+		UnityEngine.GUI.skin = mySkin;
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelSixteen);
+		if (M1.endless)
+		{
+			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			{
+				M1.score++;
+				// The result is a build index from 2 to 86.
+				roulette = UnityEngine.Random.Range(2, 87);
+				UnityEngine.Application.LoadLevel(roulette);
+			}
+		}
+		if (M1.gauntlet)
+		{
+			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			{
+				// Gauntlet moves on to the following level in fixed order.
+				UnityEngine.Application.LoadLevel("Level 17");
+			}
+		}
+		// At 1920x1080 the button sits at 1920/3.5-12 ≈ 536 and 1080/5-12 = 204.
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 3.5f - 12, (UnityEngine.Screen.height / 5 - 12), (float)48, (float)48), ninja))
+		{
+			L16.lSixteen = true;
+			roulette = UnityEngine.Random.Range(1, 31);
+			UnityEngine.MonoBehaviour.print(roulette);
+			M1.easyDone++;
+			// The goals are 30 hits timed and 14 untimed. The stored value is only raised: 2 for
+			// timed, 1 for untimed. A missing key reads as 0.
+			if (M1.timeMode && M1.easyDone >= 30)
+			{
+				M1.easyTimed = true;
+				if (UnityEngine.PlayerPrefs.GetInt("Level Complete") < 2)
+				{
+					UnityEngine.PlayerPrefs.SetInt("Level Complete", 2);
+				}
+				UnityEngine.Application.LoadLevel("Menu 1");
+			}
+			else
+			{
+				if (!M1.timeMode && M1.easyDone >= 14)
+				{
+					M1.easyTimed = true;
+					if (UnityEngine.PlayerPrefs.GetInt("Level Complete") < 1)
+					{
+						UnityEngine.PlayerPrefs.SetInt("Level Complete", 1);
+					}
+					UnityEngine.Application.LoadLevel("Menu 1");
+				}
+			}
+		}
+		// The overlay comes after the level art so it covers the scene.
+		if (paused)
+		{
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
+			UnityEngine.GUI.skin = swordSkin;
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 - 48), (float)(512), (float)(48)), "Resume"))
+			{
+				UnityEngine.Time.timeScale = currentTimeScale;
+				paused = false;
+				new UnityEngine.WaitForSeconds(0.5f);
+				UnityEngine.MonoBehaviour.print(paused);
+			}
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 + 48), (float)(512), (float)(48)), "Main Menu"))
+			{
+				UnityEngine.Application.LoadLevel("Menu 1");
+			}
+		}
+		else
+		{
+			if (!paused)
+			{
+				UnityEngine.GUI.skin = mySkin;
+			}
+		}
+		// Drawn last, the death image sits above everything.
+		if (die)
+		{
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), dead);
+		}
+	}
+	public virtual void Main()
+	{
+	}
+}

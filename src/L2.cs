@@ -1,0 +1,245 @@
+using UnityEngine;
+
+/// <summary>
+/// One hidden-ninja level scene. The static completion flag outlives scene loads, so other levels
+/// read it to skip this scene.
+/// </summary>
+public class L2 : MonoBehaviour {
+
+	public Texture levelTwo;
+	public Texture ninja;
+	public GUISkin mySkin;
+	public GUISkin swordSkin;
+	public int roulette;
+	public static bool lTwo;
+	public bool paused;
+	public float currentTimeScale;
+	public float pauseTime;
+	public Texture bamboo;
+	public float timer;
+	public bool die;
+	public Texture dead;
+	/// <summary>
+	/// Boxed Rect, set in Start only in gauntlet or endless mode. OnGUI unboxes it only inside
+	/// those same mode checks.
+	/// </summary>
+	public object randRect;
+	
+	void Start () {
+		
+		roulette = 0;
+		timer = Time.time + 15;
+		die = false;
+		
+		if(M1.gauntlet || M1.endless)
+			randRect = new Rect(Random.Range(0,Screen.width-49),Random.Range(0,Screen.height-49),48,48);
+	}
+	
+	void Update(){
+		
+		if(M1.timeMode && timer <= Time.time){
+			
+			die = true;
+			// The death texture shows for one second before the menu loads.
+			if(timer <= Time.time - 1)
+				Application.LoadLevel("Menu 1");
+		}
+				
+		if(pauseTime <= Time.time)
+			pauseTime = 0;
+			
+		if(pauseTime == 0)
+			paused = false;
+		
+		// Double-tap detection. The first tap opens a 0.3 second window, and a second tap inside
+		// it pauses.
+		if(Input.GetKeyDown("mouse 0")) {
+            if(!paused && pauseTime == 0)
+                pauseTime = Time.time + 0.3f;
+            else if (!paused && pauseTime >= Time.time)
+                paused = true;
+			}
+			
+			
+			currentTimeScale = 1;
+		
+		if(paused)
+		 Time.timeScale = 0F;
+		
+		if(!paused)
+		Time.timeScale = currentTimeScale;
+		
+		
+		foreach (Touch touch in Input.touches) {
+			if(guiTexture.HitTest(touch.position)){}
+		}
+		
+		// Roulette is 0 until this level is solved, so nothing loads before then. A roll on a
+		// finished level loads nothing and is rerolled below.
+		if(roulette == 1 && !L1.lOne)
+			Application.LoadLevel("Level 1");
+		
+		if(roulette == 2 && !lTwo)
+			Application.LoadLevel("Level 2");
+		
+		if(roulette == 3 && !L3.lThree)
+			Application.LoadLevel("Level 3");
+		
+		if(roulette == 4 && !L4.lFour)
+			Application.LoadLevel("Level 4");
+		
+		if(roulette == 5 && !L5.lFive)
+			Application.LoadLevel("Level 5");
+		
+		if(roulette == 6 && !L6.lSix)
+			Application.LoadLevel("Level 6");
+		
+		if(roulette == 7 && !L7.lSeven)
+			Application.LoadLevel("Level 7");
+		
+		if(roulette == 8 && !L8.lEight)
+			Application.LoadLevel("Level 8");
+		
+		if(roulette == 9 && !L9.lNine)
+			Application.LoadLevel("Level 9");
+		
+		if(roulette == 10 && !L10.lTen)
+			Application.LoadLevel("Level 10");
+		
+		if(roulette == 11 && !L11.lEleven)
+			Application.LoadLevel("Level 11");
+		
+		if(roulette == 12 && !L12.lTwelve)
+			Application.LoadLevel("Level 12");
+		
+		if(roulette == 13 && !L13.lThirteen)
+			Application.LoadLevel("Level 13");
+		
+		if(roulette == 14 && !L14.lFourteen)
+			Application.LoadLevel("Level 14");
+		
+		if(roulette == 15 && !L15.lFifteen)
+			Application.LoadLevel("Level 15");
+		
+		if(roulette == 16 && !L16.lSixteen)
+			Application.LoadLevel("Level 16");
+		
+		if(roulette == 17 && !L17.lSeventeen)
+			Application.LoadLevel("Level 17");
+		
+		if(roulette == 18 && !L18.lEighteen)
+			Application.LoadLevel("Level 18");
+		
+		if(roulette == 19 && !L19.lNineteen)
+			Application.LoadLevel("Level 19");
+		
+		if(roulette == 20 && !L20.lTwenty)
+			Application.LoadLevel("Level 20");
+		
+		if(roulette == 21 && !L21.lTwentyOne)
+			Application.LoadLevel("Level 21");
+		
+		if(roulette == 22 && !L22.lTwentyTwo)
+			Application.LoadLevel("Level 22");
+		
+		if(roulette == 23 && !L23.lTwentyThree)
+			Application.LoadLevel("Level 23");
+		
+		if(roulette == 24 && !L24.lTwentyFour)
+			Application.LoadLevel("Level 24");
+		
+		if(roulette == 25 && !L25.lTwentyFive)
+			Application.LoadLevel("Level 25");
+		
+		if(roulette == 26 && !L26.lTwentySix)
+			Application.LoadLevel("Level 26");
+		
+		if(roulette == 27 && !L27.lTwentySeven)
+			Application.LoadLevel("Level 27");
+		
+		if(roulette == 28 && !L28.lTwentyEight)
+			Application.LoadLevel("Level 28");
+		
+		if(roulette == 29 && !L29.lTwentyNine)
+			Application.LoadLevel("Level 29");
+		
+		if(roulette == 30 && !L30.lThirty)
+			Application.LoadLevel("Level 30");
+		
+		// The roll happens after the checks, so each number is tested on the next frame.
+		// Range(1,31) yields 1..30.
+		if(lTwo)
+			roulette = Random.Range(1,31);
+	}
+	
+	
+	void OnGUI(){
+		
+	
+		GUI.skin = mySkin;
+		
+		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelTwo);
+		
+		if(M1.endless){
+			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+				M1.score += 1;
+				roulette = Random.Range(2,87);
+				// Loads by build index. Range(2,87) gives indices 2..86.
+				Application.LoadLevel(roulette);
+		}}
+		
+		if(M1.gauntlet){
+			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+				Application.LoadLevel("Level 3");
+			}}
+		
+		// Integer division: with width 700, 700/70 = 10, so x = -2. The button can start slightly
+		// off the left edge.
+		if(GUI.Button(new Rect(Screen.width/70 - 12,Screen.height/3.1f - 12,48,48),ninja)){
+			lTwo = true;
+			roulette = Random.Range (1,31);
+			print (roulette);
+			
+			M1.easyDone++;
+		
+		// Timed mode needs 30 finds and untimed needs 14. The saved value is only ever raised, and
+		// the menu load runs either way.
+		if(M1.timeMode && M1.easyDone >= 30){
+			M1.easyTimed = true;
+			if(PlayerPrefs.GetInt("Level Complete") < 2)
+				PlayerPrefs.SetInt("Level Complete", 2);
+				Application.LoadLevel("Menu 1");}
+		
+		else if(!M1.timeMode && M1.easyDone >= 14){
+				M1.easyTimed = true;
+			if(PlayerPrefs.GetInt("Level Complete") < 1)
+				PlayerPrefs.SetInt("Level Complete", 1);
+				Application.LoadLevel("Menu 1");}
+		
+		}
+		if(paused){
+			
+			GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), bamboo);
+			GUI.skin = swordSkin;
+			
+			if (GUI.Button(new Rect(Screen.width/2 - 256, Screen.height/2 - 48,512,48),"Resume")){
+				Time.timeScale = currentTimeScale;
+				paused = false;
+				print (paused);
+			}
+			
+			if(GUI.Button(new Rect(Screen.width/2 - 256, Screen.height/2 + 48,512,48),"Main Menu"))
+				Application.LoadLevel("Menu 1");
+		}
+		
+		else if(!paused)
+			GUI.skin = mySkin;
+		
+		// Drawn last so it covers everything else.
+		if(die)
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),dead);
+		
+		
+	}
+	
+}

@@ -1,0 +1,176 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// One hard-tier level with the ninja button at the bottom-left corner. Finding it marks this level
+/// done and sends play to another unfinished level between 61 and 85.
+/// </summary>
+[Serializable]
+public class L66 : MonoBehaviour
+{
+    public Texture levelSixtySix;
+    public Texture ninja;
+    public GUISkin mySkin;
+    public int roulette;
+    /// <summary>
+    /// Static, so it survives scene loads and the other levels can check it before loading this
+    /// one.
+    /// </summary>
+    [NonSerialized] public static bool lSixtySix;
+    public bool paused;
+    public float currentTimeScale;
+    public float pauseTime;
+    public Texture bamboo;
+    public float timer;
+    public bool die;
+    public Texture dead;
+    public GUISkin swordSkin;
+    /// <summary>
+    /// Holds a Rect as object and is only set in gauntlet or endless mode. OnGUI casts it only in
+    /// those modes.
+    /// </summary>
+    public object randRect;
+    
+    public void Start()
+    {
+        roulette = 0;
+        // Timed mode allows five seconds. The dead overlay shows for one more second before the
+        // menu loads.
+        timer = Time.time + 5;
+        die = false;
+        // The exclusive upper bound keeps the 48-pixel box fully on screen: x runs from 0 to
+        // width-50.
+        if (M1.gauntlet || M1.endless) randRect = new Rect(UnityEngine.Random.Range(0,Screen.width - 49),
+                                                           UnityEngine.Random.Range(0,Screen.height - 49),
+                                                           48, 48);
+    }
+    
+    public void Update()
+    {
+        if (M1.timeMode && !(timer > Time.time))
+        {
+            die = true;
+            if (!(timer > Time.time - 1)) Application.LoadLevel("Menu 1");
+        }
+        
+        // With timeScale at 0, Time.time is frozen, so an armed pauseTime never expires until
+        // Resume sets it to 0.
+        if (!(pauseTime > Time.time)) pauseTime = 0;
+        if (pauseTime == 0) paused = false;
+        
+        // Two clicks within 0.3s pause the game. A single click only arms the window.
+        if (Input.GetKeyDown("mouse 0"))
+            if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
+            else if (!paused && !(pauseTime < Time.time)) paused = true;
+
+        currentTimeScale = 1f;
+        
+        if (paused) Time.timeScale = 0f;
+        if (!paused) Time.timeScale = currentTimeScale;
+        
+        foreach (Touch i in Input.touches)
+        {
+            if (!paused) { }
+            if (guiTexture.HitTest(i.position)) { }
+        }
+
+        // Only unfinished levels are loaded. The initial roulette of 0 matches nothing.
+        if (roulette == 61 && !L61.lSixtyOne) Application.LoadLevel("Level 61");
+        if (roulette == 62 && !L62.lSixtyTwo) Application.LoadLevel("Level 62");
+        if (roulette == 63 && !L63.lSixtyThree) Application.LoadLevel("Level 63");
+        if (roulette == 64 && !L64.lSixtyFour) Application.LoadLevel("Level 64");
+        if (roulette == 65 && !L65.lSixtyFive) Application.LoadLevel("Level 65");
+        if (roulette == 66 && !L66.lSixtySix) Application.LoadLevel("Level 66");
+        if (roulette == 67 && !L67.lSixtySeven) Application.LoadLevel("Level 67");
+        if (roulette == 68 && !L68.lSixtyEight) Application.LoadLevel("Level 68");
+        if (roulette == 69 && !L69.lSixtyNine) Application.LoadLevel("Level 69");
+        if (roulette == 70 && !L70.lSeventy) Application.LoadLevel("Level 70");
+        if (roulette == 71 && !L71.lSeventyOne) Application.LoadLevel("Level 71");
+        if (roulette == 72 && !L72.lSeventyTwo) Application.LoadLevel("Level 72");
+        if (roulette == 73 && !L73.lSeventyThree) Application.LoadLevel("Level 73");
+        if (roulette == 74 && !L74.lSeventyFour) Application.LoadLevel("Level 74");
+        if (roulette == 75 && !L75.lSeventyFive) Application.LoadLevel("Level 75");
+        if (roulette == 76 && !L76.lSeventySix) Application.LoadLevel("Level 76");
+        if (roulette == 77 && !L77.lSeventySeven) Application.LoadLevel("Level 77");
+        if (roulette == 78 && !L78.lSeventyEight) Application.LoadLevel("Level 78");
+        if (roulette == 79 && !L79.lSeventyNine) Application.LoadLevel("Level 79");
+        if (roulette == 80 && !L80.lEighty) Application.LoadLevel("Level 80");
+        if (roulette == 81 && !L81.lEightyOne) Application.LoadLevel("Level 81");
+        if (roulette == 82 && !L82.lEightyTwo) Application.LoadLevel("Level 82");
+        if (roulette == 83 && !L83.lEightyThree) Application.LoadLevel("Level 83");
+        if (roulette == 84 && !L84.lEightyFour) Application.LoadLevel("Level 84");
+        if (roulette == 85 && !L85.lEightyFive) Application.LoadLevel("Level 85");
+        // The roll covers 61..85 because the upper bound is exclusive, and it takes effect on the
+        // next frame's checks.
+        if (lSixtySix) roulette = UnityEngine.Random.Range(61,86);
+    }
+
+    public void OnGUI()
+    {
+        GUI.skin = mySkin;
+        GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
+                                 levelSixtySix);
+        
+        if (M1.endless && GUI.Button((Rect)randRect, ninja))
+        {
+            M1.score++;
+            // Picks any build index from 2 to 86 across all tiers.
+            roulette = UnityEngine.Random.Range(2,87);
+            Application.LoadLevel(roulette);
+        }
+        // Gauntlet mode advances in fixed order to the next level.
+        if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+            Application.LoadLevel("Level 67");
+        
+        // The button's top edge is at height-42, so 6 of its 48 pixels hang below the screen.
+        if (GUI.Button(new Rect(0,Screen.height - 42,48,48), ninja))
+        {
+            lSixtySix = true;
+            roulette = UnityEngine.Random.Range(61,86);
+            paused = false;
+            M1.hardDone++;
+            // Timed play clears the tier at 25 finds and untimed play at 12. The stored progress
+            // only goes up.
+            if (M1.timeMode && M1.hardDone >= 25)
+            {
+                M1.hardTimed = true;
+                if (PlayerPrefs.GetInt("Level Complete") < 6)
+                    PlayerPrefs.SetInt("Level Complete",6);
+                Application.LoadLevel("Menu 1");
+            }
+            else if (!M1.timeMode && M1.hardDone >= 12)
+            {
+                M1.hardTimed = true;
+                
+                if (PlayerPrefs.GetInt("Level Complete") < 5)
+                    PlayerPrefs.SetInt("Level Complete",5);
+                Application.LoadLevel("Menu 1");
+            }
+        }
+        
+        if (paused)
+        {
+            GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
+                            bamboo);
+            GUI.skin = swordSkin;
+            if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48,512,48),
+                           "Resume"))
+            {
+                // Resetting pauseTime keeps the next Update from re-arming the pause window.
+                Time.timeScale = currentTimeScale;
+                paused = false;
+                pauseTime = 0;
+                var t = new WaitForSeconds(0.5f);
+                print(paused);
+            }
+            
+            if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48,512,48),
+                           "Main Menu")) Application.LoadLevel("Menu 1");
+        }
+        else if (!paused) GUI.skin = mySkin;
+        
+        // Drawn last so it covers everything else.
+        if (die) GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
+                                 dead);
+    }
+}

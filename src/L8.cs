@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Level 8, easy tier: one picture with a hidden ninja button; finding it marks the level done and

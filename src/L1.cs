@@ -122,7 +122,7 @@ public class L1 : MonoBehaviour
 		}
 		
 		// roulette is 0 until a find, so nothing loads before then. A pick that is already visited
-		// loads nothing here, because roulette is not rolled again in this level.
+		// loads nothing here and is rolled again below.
 		if (roulette == 1 && lOne == false) 
 		{	
 			Application.LoadLevel("Level 1");
@@ -242,6 +242,13 @@ public class L1 : MonoBehaviour
 		if (roulette == 30 && L30.lThirty == false) 
 		{	
 			Application.LoadLevel("Level 30");
+		}
+		
+		// The roll comes after the checks, so each new pick is tested on the next frame.
+		// Range(1,31) gives 1 to 30.
+		if (lOne == true)
+		{
+			roulette = Random.Range(1, 31);
 		}
 	}
 	

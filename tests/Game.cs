@@ -15,8 +15,8 @@ static class Game
 	public static readonly List<string> Log = new List<string>();
 	static readonly string prefs = Path.Combine(Path.GetTempPath(), "ninja-tests-prefs.txt");
 
-	/// <summary>A new game at the intro, with clean static state and the given saved ints.</summary>
-	public static void Start(int levelComplete = 0, int score = 0)
+	/// <summary>A new game at scene 0, with clean static state and the given saved ints.</summary>
+	public static void Start(int levelComplete = 0, int score = 0, IEnumerable<(string, Func<MonoBehaviour>)> scenes = null)
 	{
 		foreach (FieldInfo field in typeof(M1).Assembly.GetTypes().SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
 		{
@@ -28,7 +28,7 @@ static class Game
 		File.WriteAllText(prefs, $"Level Complete={levelComplete}\nScore={score}\n");
 		Log.Clear();
 		Engine.Log = Log.Add;
-		Engine.Boot(BuildList.Scenes(), 1280, 720, prefs);
+		Engine.Boot(scenes ?? BuildList.Scenes(), 1280, 720, prefs);
 		Engine.Frame();
 	}
 

@@ -28,11 +28,10 @@ namespace UnityEngine
 		public override string ToString() => $"({x:0.#}, {y:0.#}, {z:0.#})";
 	}
 
+	/// <summary>The stand-in turns nothing: a copy keeps no rotation.</summary>
 	public struct Quaternion
 	{
-		public float x, y, z, w;
-
-		public static Quaternion identity => new Quaternion { w = 1 };
+		public static Quaternion identity => new Quaternion();
 	}
 
 	public struct Color

@@ -1,6 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -8,8 +8,11 @@ public class LevelTests
 {
 	static int Tier(int level) => level <= 30 ? 0 : level <= 60 ? 1 : 2;
 
-	static bool Found(int level) => (bool)typeof(M1).Assembly.GetType("L" + level).GetFields()
-		.Single(field => field.IsStatic && field.FieldType == typeof(bool)).GetValue(null);
+	/// <summary>A level's static found flag.</summary>
+	static FieldInfo Flag(int level) => typeof(M1).Assembly.GetType("L" + level).GetFields()
+		.Single(field => field.IsStatic && field.FieldType == typeof(bool));
+
+	static bool Found(int level) => (bool)Flag(level).GetValue(null);
 
 	[Fact]
 	public void EveryLevelsNinjaMovesPlayOn()
@@ -148,7 +151,7 @@ public class LevelTests
 		Game.Start();
 		for (int level = 2; level <= 30; level++)
 		{
-			typeof(M1).Assembly.GetType("L" + level).GetFields().Single(field => field.IsStatic && field.FieldType == typeof(bool)).SetValue(null, level != 5);
+			Flag(level).SetValue(null, level != 5);
 		}
 		Game.Open("Level 1");
 		Game.Press("ninja");

@@ -1,5 +1,4 @@
 // A stand-in for the Unity engine: the object types that the game's scripts use.
-
 namespace UnityEngine
 {
 	public class Object

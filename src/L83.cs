@@ -154,12 +154,8 @@ public class  L83 : MonoBehaviour{
 	void OnGUI() {
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelEightyThree);
-		// Both endless buttons share randRect and use the same Random.Range(2, 87) for a build
-		// index from 2 to 86, since the upper bound is exclusive.
-		if (M1.endless && GUI.Button (randRect, ninja)) {
-			roulette = Random.Range(2, 87);
-			Application.LoadLevel(roulette);
-		}
+		// The endless button sits at randRect and uses Random.Range(2, 87) for a build index from 2
+		// to 86, since the upper bound is exclusive.
 		if (M1.endless && GUI.Button (randRect, ninja)) {
 			M1.score++;
 			roulette = Random.Range(2, 87);

@@ -156,12 +156,8 @@ public class  L84 : MonoBehaviour{
 	void OnGUI() {
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelEightyFour);
-		// Both endless buttons share randRect and pick a build index from 2 to 86, since the upper
+		// The endless button sits at randRect and picks a build index from 2 to 86, since the upper
 		// bound of Random.Range is exclusive.
-		if (M1.endless && GUI.Button (randRect, ninja)) {
-			roulette = Random.Range(2, 87);
-			Application.LoadLevel(roulette);
-		}
 		if (M1.endless && GUI.Button (randRect, ninja)) {
 			M1.score++;
 			roulette = Random.Range(2, 87);

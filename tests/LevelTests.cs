@@ -35,9 +35,7 @@ public class LevelTests
 			Game.Open("Level " + level);
 			Game.Press("ninja");
 			Game.AwaitLoad();
-			// L83 to L85 draw their endless ninja twice, and the first, which takes the press,
-			// loads without scoring: no issue names that, so those levels stay as they are.
-			if ((M1.score != 1 && level < 83) || Game.Level == 0)
+			if (M1.score != 1 || Game.Level == 0)
 			{
 				faults.Add($"Level {level}, endless: score {M1.score}, then {Engine.Scene}");
 			}

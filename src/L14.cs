@@ -215,7 +215,7 @@ public class L14 : MonoBehaviour
     {
         GUI.skin = this.mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelFourteen);
-        if (M1.endless && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
+        if (M1.endless && !this.die && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
         {
             M1.score++;
             // Endless mode loads by build index from 2 to 86, since the upper bound is exclusive,
@@ -223,13 +223,13 @@ public class L14 : MonoBehaviour
             this.roulette = UnityEngine.Random.Range(2, 87);
             Application.LoadLevel(this.roulette);
         }
-        if (M1.gauntlet && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
+        if (M1.gauntlet && !this.die && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
         {
             Application.LoadLevel("Level 15");
         }
         // The button sits relative to screen size; on a 1000x600 screen it is at about x 238, y
         // 341.
-        if (GUI.Button(new Rect(Screen.width / 4 - 12, Screen.height / 1.7f - 12, 48, 48), this.ninja))
+        if (!this.die && GUI.Button(new Rect(Screen.width / 4 - 12, Screen.height / 1.7f - 12, 48, 48), this.ninja))
         {
             L14.lFourteen = true;
             this.roulette = UnityEngine.Random.Range(1, 31);

@@ -233,7 +233,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelFifteen);
 		if (M1.endless)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				M1.score++;
 				// This is a build index from 2 to 86, because the maximum is excluded.
@@ -243,7 +243,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				// Gauntlet always goes to the next level in order.
 				UnityEngine.Application.LoadLevel("Level 16");
@@ -251,7 +251,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		}
 		// The position scales with the screen, less 12 pixels. At 1920x1080, that is 1920/1.14-12
 		// ≈ 1672 and 1080/1.55-12 ≈ 685.
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.14f - 12, UnityEngine.Screen.height / 1.55f - 12, (float)48, (float)48), ninja))
+		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.14f - 12, UnityEngine.Screen.height / 1.55f - 12, (float)48, (float)48), ninja))
 		{
 			L15.lFifteen = true;
 			roulette = UnityEngine.Random.Range(1, 31);

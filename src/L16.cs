@@ -230,7 +230,7 @@ public class L16 : UnityEngine.MonoBehaviour
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelSixteen);
 		if (M1.endless)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				M1.score++;
 				// The result is a build index from 2 to 86.
@@ -240,14 +240,14 @@ public class L16 : UnityEngine.MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				// Gauntlet moves on to the following level in fixed order.
 				UnityEngine.Application.LoadLevel("Level 17");
 			}
 		}
 		// At 1920x1080 the button sits at 1920/3.5-12 ≈ 536 and 1080/5-12 = 204.
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 3.5f - 12, (UnityEngine.Screen.height / 5 - 12), (float)48, (float)48), ninja))
+		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 3.5f - 12, (UnityEngine.Screen.height / 5 - 12), (float)48, (float)48), ninja))
 		{
 			L16.lSixteen = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -229,7 +229,7 @@ public class L17 : UnityEngine.MonoBehaviour
 		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelSeventeen);
 		if (M1.endless)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				M1.score++;
 				// This gives build indices 2 to 86, since 87 is excluded.
@@ -239,14 +239,14 @@ public class L17 : UnityEngine.MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
+			if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
 			{
 				// Gauntlet proceeds to the next level in sequence.
 				UnityEngine.Application.LoadLevel("Level 18");
 			}
 		}
 		// At 1920x1080 the button lands at 1920/1.15-12 ≈ 1657 and 1080/1.3-12 ≈ 819.
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.15f - 12, UnityEngine.Screen.height / 1.3f - 12, (float)48, (float)48), ninja))
+		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.15f - 12, UnityEngine.Screen.height / 1.3f - 12, (float)48, (float)48), ninja))
 		{
 			L17.lSeventeen = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -184,7 +184,7 @@ public class L18 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelEighteen);
 		
 		if(M1.endless){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				M1.score += 1;
 				// Loads by build index, not by name. Range(2,87) gives indices 2..86.
 				roulette = Random.Range(2,87);
@@ -192,13 +192,13 @@ public class L18 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				Application.LoadLevel("Level 19");
 			}}
 		
 		// The hidden ninja sits at a fixed fraction of the screen. With width 1600, x = 1000 - 12
 		// = 988.
-		if(GUI.Button(new Rect((Screen.width/1.6f) - 12,(Screen.height/1.6f) - 12,48,48),ninja)){
+		if(!die && GUI.Button(new Rect((Screen.width/1.6f) - 12,(Screen.height/1.6f) - 12,48,48),ninja)){
 			lEighteen = true;
 			roulette = Random.Range (1,31);
 			print (roulette);

@@ -180,7 +180,7 @@ public class L19 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelNineteen);
 		
 		if(M1.endless){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				M1.score += 1;
 				// Loads by build index. Range(2,87) gives indices 2..86.
 				roulette = Random.Range(2,87);
@@ -188,13 +188,13 @@ public class L19 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				// Gauntlet always advances to the next numbered level.
 				Application.LoadLevel("Level 20");
 			}}
 		
 		// With width 1220 and height 1900, the button lands at x 988, y 88.
-		if(GUI.Button(new Rect((Screen.width/1.22f) - 12,(Screen.height/19) - 12,48,48),ninja)){
+		if(!die && GUI.Button(new Rect((Screen.width/1.22f) - 12,(Screen.height/19) - 12,48,48),ninja)){
 			lNineteen = true;
 			roulette = Random.Range (1,31);
 			print (roulette);

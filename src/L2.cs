@@ -181,7 +181,7 @@ public class L2 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelTwo);
 		
 		if(M1.endless){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				M1.score += 1;
 				roulette = Random.Range(2,87);
 				// Loads by build index. Range(2,87) gives indices 2..86.
@@ -189,13 +189,13 @@ public class L2 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
 				Application.LoadLevel("Level 3");
 			}}
 		
 		// Integer division: with width 700, 700/70 = 10, so x = -2. The button can start slightly
 		// off the left edge.
-		if(GUI.Button(new Rect(Screen.width/70 - 12,Screen.height/3.1f - 12,48,48),ninja)){
+		if(!die && GUI.Button(new Rect(Screen.width/70 - 12,Screen.height/3.1f - 12,48,48),ninja)){
 			lTwo = true;
 			roulette = Random.Range (1,31);
 			print (roulette);

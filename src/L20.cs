@@ -225,7 +225,7 @@ public class L20 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelTwenty);
 		if (M1.endless)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				M1.score += 1;
 				// Endless loads by build index; Range excludes the upper bound, so indices 2 to 86
@@ -236,13 +236,13 @@ public class L20 : MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				Application.LoadLevel("Level 21");
 			}
 		}
 		// The hidden target's position scales with screen size.
-		if (GUI.Button(new Rect(Screen.width / 8 - 12, Screen.height / 5.75f - 12, 48, 48), this.ninja))
+		if (!this.die && GUI.Button(new Rect(Screen.width / 8 - 12, Screen.height / 5.75f - 12, 48, 48), this.ninja))
 		{
 			L20.lTwenty = true;
 			this.roulette = UnityEngine.Random.Range(1, 31);

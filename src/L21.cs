@@ -220,7 +220,7 @@ public class L21 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelTwentyOne);
 		if (M1.endless)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				M1.score += 1;
 				// Build index 2 to 86; the upper bound is exclusive.
@@ -230,14 +230,14 @@ public class L21 : MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				// Gauntlet moves on in fixed order rather than at random.
 				Application.LoadLevel("Level 22");
 			}
 		}
 		// The target sits near the left edge, placed relative to screen size.
-		if (GUI.Button(new Rect(Screen.width / 34 - 12, Screen.height / 7 - 12, 48, 48), this.ninja))
+		if (!this.die && GUI.Button(new Rect(Screen.width / 34 - 12, Screen.height / 7 - 12, 48, 48), this.ninja))
 		{
 			L21.lTwentyOne = true;
 			this.roulette = UnityEngine.Random.Range(1, 31);

@@ -220,7 +220,7 @@ public class L22 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelTwentyTwo);
 		if (M1.endless)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				M1.score += 1;
 				// Build index 2 to 86; the upper bound is exclusive.
@@ -230,13 +230,13 @@ public class L22 : MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
 			{
 				Application.LoadLevel("Level 23");
 			}
 		}
 		// The target sits 36 pixels from the right edge, so 12 of its 48 pixels fall off screen.
-		if (GUI.Button(new Rect(Screen.width - 36, Screen.height / 50 - 12, 48, 48), this.ninja))
+		if (!this.die && GUI.Button(new Rect(Screen.width - 36, Screen.height / 50 - 12, 48, 48), this.ninja))
 		{
 			L22.lTwentyTwo = true;
 			this.roulette = UnityEngine.Random.Range(1, 31);

@@ -246,20 +246,20 @@ public class L23 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelTwentyThree);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// This is a build index from 2 to 86, not a level number.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 24");
 		}
 		// The position scales with screen size. The -12 offset shifts the 48 px button from the
 		// anchor point.
-		if (GUI.Button(new Rect(Screen.width / 8 - 12, Screen.height / 5 - 12, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 8 - 12, Screen.height / 5 - 12, 48, 48), ninja))
 		{
 			lTwentyThree = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -238,21 +238,21 @@ public class L24 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelTwentyFour);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// A build index from 2 to 86, loaded directly by index.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// Gauntlet always advances to the next numbered level.
 			Application.LoadLevel("Level 25");
 		}
 		// The anchor is a fraction of screen size, so the ninja tracks the picture at any
 		// resolution.
-		if (GUI.Button(new Rect(Screen.width / 1.03f - 12, Screen.height / 1.6f - 12, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.03f - 12, Screen.height / 1.6f - 12, 48, 48), ninja))
 		{
 			lTwentyFour = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -235,18 +235,18 @@ public class L25 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelTwentyFive);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Build index 2..86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 26");
 		}
-		if (GUI.Button(new Rect(Screen.width / 1.5f - 12, Screen.height / 3.6f - 12, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.5f - 12, Screen.height / 3.6f - 12, 48, 48), ninja))
 		{
 			lTwentyFive = true;
 			roulette = UnityEngine.Random.Range(1, 31);

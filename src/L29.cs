@@ -169,16 +169,16 @@ public void Update(){
 public void OnGUI () {
 GUI.skin = mySkin;
 GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), levelTwentyNine);
-if (M1.endless && GUI.Button ((Rect)randRect,(ninja))){
+if (M1.endless && !die && GUI.Button ((Rect)randRect,(ninja))){
 	M1.score += 1;
 	// Endless mode loads by build index, 2 to 86 inclusive, rather than by scene name.
 	roulette = Random.Range(2, 87);
 	Application.LoadLevel(roulette);
 }
-if (M1.gauntlet && GUI.Button ((Rect)randRect, ninja)){
+if (M1.gauntlet && !die && GUI.Button ((Rect)randRect, ninja)){
 	Application.LoadLevel("Level 30");
 }
-if (GUI.Button(new Rect(Screen.width / 1.09f - 12 , Screen.height / 1.1f - 12, 48, 48), ninja)){
+if (!die && GUI.Button(new Rect(Screen.width / 1.09f - 12 , Screen.height / 1.1f - 12, 48, 48), ninja)){
 	lTwentyNine = true;
 	roulette = Random.Range(1, 31);
 	print(roulette);

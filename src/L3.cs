@@ -153,17 +153,17 @@ public void Update(){
 public void OnGUI () {
 GUI.skin = mySkin;
 GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), levelThree);
-if (M1.endless && GUI.Button ((Rect)randRect,(ninja))){
+if (M1.endless && !die && GUI.Button ((Rect)randRect,(ninja))){
 	M1.score += 1;
 	// Random build index from 2 to 86, since the upper bound 87 is excluded.
 	roulette = Random.Range(2, 87);
 	Application.LoadLevel(roulette);
 }
-if (M1.gauntlet && GUI.Button ((Rect)randRect, ninja)){
+if (M1.gauntlet && !die && GUI.Button ((Rect)randRect, ninja)){
 	// Gauntlet moves on in fixed order to the next level.
 	Application.LoadLevel("Level 4");
 }
-if (GUI.Button(new Rect(Screen.width / 9 - 12 , Screen.height / 10 - 12, 48, 48), ninja)){
+if (!die && GUI.Button(new Rect(Screen.width / 9 - 12 , Screen.height / 10 - 12, 48, 48), ninja)){
 	lThree = true;
 	roulette = Random.Range(1, 31);
 	print(roulette);

@@ -153,18 +153,18 @@ public void Update(){
 public void OnGUI () {
 GUI.skin = mySkin;
 GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), levelThirty);
-if (M1.endless && GUI.Button ((Rect)randRect,(ninja))){
+if (M1.endless && !die && GUI.Button ((Rect)randRect,(ninja))){
 	M1.score += 1;
 	// Endless mode picks a build index from 2 to 86 and loads it regardless of completion flags.
 	roulette = Random.Range(2, 87);
 	Application.LoadLevel(roulette);	
 }
-if (M1.gauntlet && GUI.Button ((Rect)randRect, ninja)){
+if (M1.gauntlet && !die && GUI.Button ((Rect)randRect, ninja)){
 	// The gauntlet continues to "Level 31", which means the build must contain a scene with that
 	// name.
 	Application.LoadLevel("Level 31");
 }
-if (GUI.Button(new Rect(Screen.width / 3.6f - 12 , Screen.height / 7 - 12, 48, 48), ninja)){
+if (!die && GUI.Button(new Rect(Screen.width / 3.6f - 12 , Screen.height / 7 - 12, 48, 48), ninja)){
 	lThirty = true;
 	roulette = Random.Range(1, 31);
 	print(roulette);

@@ -149,7 +149,7 @@ public class L31 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyOne);
 		if (M1.endless == true)
 		{
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 			{
 				M1.score += 1;
 				// Int Range excludes the upper bound, so this picks a build index from 2 to 86.
@@ -159,11 +159,11 @@ public class L31 : MonoBehaviour
 		}
 		if (M1.gauntlet == true)
 		{
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 				Application.LoadLevel ("Level 32");
 		}
 		// The fixed ninja position scales with screen size: on 1270×960 it sits at x=1000, y=200.
-		if (GUI.Button(new Rect(Screen.width / 1.27F, Screen.height / 4.8F, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.27F, Screen.height / 4.8F, 48, 48), ninja))
 		{
 			paused = false;
 			lThirtyOne = true;

@@ -139,7 +139,7 @@ public class L32 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyTwo);
 		if (M1.endless == true)
 		{
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 			{
 				M1.score += 1;
 				// Picks a random build index from 2 to 86, since the upper bound is exclusive.
@@ -150,11 +150,11 @@ public class L32 : MonoBehaviour
 		if (M1.gauntlet == true)
 		{
 			// Gauntlet runs scenes in order, so this leads to scene 33.
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 				Application.LoadLevel ("Level 33");
 		}
 		// This scene's ninja sits in the top-left corner at every resolution.
-		if (GUI.Button(new Rect(0, 0, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(0, 0, 48, 48), ninja))
 		{
 			paused = false;
 			lThirtyTwo = true;

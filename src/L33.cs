@@ -139,7 +139,7 @@ public class L33 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyThree);
 		if (M1.endless == true)
 		{
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 			{
 				M1.score += 1;
 				// The exclusive upper bound gives build indices 2 to 86.
@@ -150,12 +150,12 @@ public class L33 : MonoBehaviour
 		if (M1.gauntlet == true)
 		{
 			// Gauntlet goes on to scene 34.
-			if (GUI.Button((Rect) randRect, ninja))
+			if (!die && GUI.Button((Rect) randRect, ninja))
 				Application.LoadLevel ("Level 34");
 		}
 		// Position scales with the screen: on 1070×1700 the ninja is at x=1000, y=1000, near the
 		// right edge.
-		if (GUI.Button(new Rect(Screen.width / 1.07F, Screen.height / 1.7F, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.07F, Screen.height / 1.7F, 48, 48), ninja))
 		{
 			paused = false;
 			lThirtyThree = true;

@@ -236,7 +236,7 @@ public class L34 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtyFour);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Endless mode picks any build index from 2 to 86, without checking which levels are
@@ -244,11 +244,11 @@ public class L34 : MonoBehaviour
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 35");
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 30), (float)Screen.height / 2.5f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)(Screen.width / 30), (float)Screen.height / 2.5f, 48f, 48f), ninja))
 		{
 			// Clearing paused keeps a tap on the ninja from also being treated as the second tap
 			// of a pause.

@@ -228,18 +228,18 @@ public class L35 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtyFive);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// The endless pick is a build index from 2 to 86 and ignores solved flags.
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 36");
 		}
-		if (GUI.Button(new Rect((float)(Screen.width - 36), (float)Screen.height / 1.7f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)(Screen.width - 36), (float)Screen.height / 1.7f, 48f, 48f), ninja))
 		{
 			// This keeps the ninja tap from counting as a pause double-tap.
 			paused = false;

@@ -231,18 +231,18 @@ public class L36 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtySix);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Endless mode loads build index 2..86, regardless of solved levels.
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 37");
 		}
-		if (GUI.Button(new Rect((float)(Screen.width / 40), (float)(Screen.height / 7), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)(Screen.width / 40), (float)(Screen.height / 7), 48f, 48f), ninja))
 		{
 			// This stops the tap on the ninja from also counting toward a pause.
 			paused = false;

@@ -116,19 +116,19 @@ public class L37 : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtySeven);
 		// Endless mode adds one to the score and loads a scene by build index from 2 to 86.
-		if(M1.endless == true && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			M1.score += 1;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode always goes to the next stage in order, ignoring the visited flags.
-		if(M1.gauntlet == true && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			Application.LoadLevel("Level 38");
 		}
 ////////////////////////////////////////////////////////////////
 /////////////////LEVEL NAP////////// TO EVERY LEVEL/////////////////////
 ////////////////////////////////////////////////////////////////
-		if(GUI.Button(new Rect((Screen.width / 1.9f), -12, 48, 48), ninja)){		//top middle
+		if(!die && GUI.Button(new Rect((Screen.width / 1.9f), -12, 48, 48), ninja)){		//top middle
 			paused = false;
 			// Marks this stage visited, so the roulette in Update never reloads it and keeps
 			// redrawing until it lands on another stage.

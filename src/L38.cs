@@ -115,20 +115,20 @@ public class L38 : MonoBehaviour {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyEight);
 		// Endless scoring: one point per hit, then a random build index from 2 to 86.
-		if(M1.endless == true &&  GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true &&  !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			M1.score += 1;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode moves on in fixed order to the next stage.
-		if(M1.gauntlet == true && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			Application.LoadLevel("Level 39");
 		}
 		//if the player clicks the ninja, we need to change the level number to a random number
 ////////////////////////////////////////////////////////////////
 /////////////////LEVEL NAP////////// TO EVERY LEVEL/////////////////////
 ////////////////////////////////////////////////////////////////
-		if(GUI.Button(new Rect((Screen.width / 7), ((Screen.height / 1.35f)), 48, 48), ninja)){		//left middle
+		if(!die && GUI.Button(new Rect((Screen.width / 7), ((Screen.height / 1.35f)), 48, 48), ninja)){		//left middle
 			paused = false;
 			// Setting the visited flag before drawing keeps the roulette from choosing this stage
 			// again.

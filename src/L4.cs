@@ -248,20 +248,20 @@ public class L4 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelFour);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
 			// In endless mode this picks a build index from 2 to 86, not a level name.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 5");
 		}
 		// Fixed position of the hidden ninja. On a 1024-wide screen x is 1024 / 1.1 - 12, about
 		// 919.
-		if (GUI.Button(new Rect((float)Screen.width / 1.1f - (float)12, (float)Screen.height / 1.07f - (float)12, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)Screen.width / 1.1f - (float)12, (float)Screen.height / 1.07f - (float)12, 48f, 48f), ninja))
 		{
 			lFour = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -245,20 +245,20 @@ public class L40 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelForty);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
 			// The endless jump uses build indices 2 to 86, since 87 is excluded.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 41");
 		}
 		// On a 1024 by 768 screen this is about x 898, y 128. Screen.height / 6 is integer
 		// division.
-		if (GUI.Button(new Rect((float)Screen.width / 1.14f, (float)(Screen.height / 6), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)Screen.width / 1.14f, (float)(Screen.height / 6), 48f, 48f), ninja))
 		{
 			// Clearing paused here stops a double click on the ninja from opening the pause menu.
 			paused = false;

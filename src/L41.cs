@@ -243,20 +243,20 @@ public class L41 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelFortyOne);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
 			// In endless mode the next scene is a build index from 2 to 86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 42");
 		}
 		// The hidden ninja sits at the top-left corner, with 12 pixels off screen on each side.
 		// Only a 36 by 36 area can be tapped.
-		if (GUI.Button(new Rect((float)(-12), (float)(-12), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)(-12), (float)(-12), 48f, 48f), ninja))
 		{
 			// Resetting paused stops the tap that found the ninja from also counting toward a
 			// pause.

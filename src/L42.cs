@@ -124,7 +124,7 @@ public class L42 : MonoBehaviour
 		
 		// The cast is only valid when Start built randRect, which happens only in gauntlet or
 		// endless mode.
-		if(M1.endless && GUI.Button((Rect)randRect,ninja))
+		if(M1.endless && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			M1.score += 1;
 			// Int range, so the build index runs from 2 to 86.
@@ -132,14 +132,14 @@ public class L42 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		
-		if(M1.gauntlet && GUI.Button((Rect)randRect,ninja))
+		if(M1.gauntlet && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			Application.LoadLevel("Level 43");			
 		}
 		
 		// The ninja position scales with the screen. For example, on a 1920x1080 screen it sits at
 		// x=120, y≈568.
-		if(GUI.Button(new Rect(Screen.width/16,Screen.height/1.9f, 48, 48),ninja))
+		if(!die && GUI.Button(new Rect(Screen.width/16,Screen.height/1.9f, 48, 48),ninja))
 		{
 	
 			paused = false;

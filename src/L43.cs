@@ -116,7 +116,7 @@ public class L43 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),levelFortyThree);
 		
 		// randRect is set only in gauntlet or endless mode, so the cast is reached only then.
-		if(M1.endless && GUI.Button((Rect)randRect,ninja))
+		if(M1.endless && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			M1.score += 1;
 			// Picks a build index from 2 to 86 inclusive.
@@ -124,14 +124,14 @@ public class L43 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		
-		if(M1.gauntlet && GUI.Button((Rect)randRect,ninja))
+		if(M1.gauntlet && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			// Gauntlet advances in fixed order to the next level.
 			Application.LoadLevel("Level 44");			
 		}
 		
 		// For example, a 1920x1080 screen places the ninja at x=480, y=800.
-		if(GUI.Button(new Rect(Screen.width/4,Screen.height/1.35f, 48, 48),ninja))
+		if(!die && GUI.Button(new Rect(Screen.width/4,Screen.height/1.35f, 48, 48),ninja))
 		{
 	
 			paused = false;

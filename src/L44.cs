@@ -116,7 +116,7 @@ public class L44 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),levelFortyFour);
 		
-		if(M1.endless && GUI.Button((Rect)randRect,ninja))
+		if(M1.endless && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			M1.score += 1;
 			roulette = Random.Range(2,87);
@@ -124,7 +124,7 @@ public class L44 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		
-		if(M1.gauntlet && GUI.Button((Rect)randRect,ninja))
+		if(M1.gauntlet && !die && GUI.Button((Rect)randRect,ninja))
 		{
 			// Gauntlet moves on to the following level in sequence.
 			Application.LoadLevel("Level 45");			
@@ -132,7 +132,7 @@ public class L44 : MonoBehaviour
 		
 		// Near the right edge. On a 1920x1080 screen this is x≈1778, y=864, leaving about 94px for
 		// the 48px button.
-		if(GUI.Button(new Rect(Screen.width/1.08f,Screen.height/1.25f, 48, 48),ninja))
+		if(!die && GUI.Button(new Rect(Screen.width/1.08f,Screen.height/1.25f, 48, 48),ninja))
 		{
 	
 			paused = false;

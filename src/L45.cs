@@ -199,18 +199,18 @@ public class L45 : MonoBehaviour
 	public void OnGUI () {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFortyFive);
-		if (M1.endless && GUI.Button(randRect, ninja)){
+		if (M1.endless && !die && GUI.Button(randRect, ninja)){
 			M1.score++;
 			// The upper bound is exclusive, so this loads a build index from 2 to 86 chosen at
 			// random.
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(randRect, ninja)){
+		if (M1.gauntlet && !die && GUI.Button(randRect, ninja)){
 			Application.LoadLevel("Level 46");
 		}
 		// The fixed position of this level's hidden ninja.
-		if (GUI.Button(new Rect(Screen.width / 3.5f, Screen.height / 5, 48, 48), ninja)){
+		if (!die && GUI.Button(new Rect(Screen.width / 3.5f, Screen.height / 5, 48, 48), ninja)){
 			paused = false;
 			lFortyFive = true;
 			roulette = Random.Range(31, 61);

@@ -188,19 +188,19 @@ public class L46 : MonoBehaviour
 	public void OnGUI () {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFortySix);
-		if (M1.endless && GUI.Button(randRect, ninja)){
+		if (M1.endless && !die && GUI.Button(randRect, ninja)){
 			M1.score++;
 			// Endless mode loads any build index from 2 to 86.
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(randRect, ninja)){
+		if (M1.gauntlet && !die && GUI.Button(randRect, ninja)){
 			// Gauntlet mode goes straight to the next level in order.
 			Application.LoadLevel("Level 47");
 		}
 		// This ninja sits 36 pixels from the right edge. The 48-pixel button runs 12 pixels past
 		// the edge.
-		if (GUI.Button(new Rect(Screen.width - 36, Screen.height / 80, 48, 48), ninja)){
+		if (!die && GUI.Button(new Rect(Screen.width - 36, Screen.height / 80, 48, 48), ninja)){
 			paused = false;
 			lFortySix = true;
 			roulette = Random.Range(31, 61);

@@ -186,19 +186,19 @@ public class L47 : MonoBehaviour
 	public void OnGUI () {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFortySeven);
-		if (M1.endless && GUI.Button(randRect, ninja)){
+		if (M1.endless && !die && GUI.Button(randRect, ninja)){
 			M1.score++;
 			// The upper bound is exclusive, so indices run from 2 to 86.
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(randRect, ninja)){
+		if (M1.gauntlet && !die && GUI.Button(randRect, ninja)){
 			// Gauntlet goes on to the next numbered level.
 			Application.LoadLevel("Level 48");
 		}
 		// Example: on a 1040-pixel-wide screen, x is 1000, so the button overhangs the right edge
 		// by 8 pixels.
-		if (GUI.Button(new Rect(Screen.width / 1.04f, Screen.height / 15, 48, 48), ninja)){
+		if (!die && GUI.Button(new Rect(Screen.width / 1.04f, Screen.height / 15, 48, 48), ninja)){
 			paused = false;
 			lFortySeven = true;
 			roulette = Random.Range(31, 61);

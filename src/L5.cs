@@ -229,7 +229,7 @@ public class L5 : UnityEngine.MonoBehaviour
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelFive);
         if (M1.endless)
         {
-            if (UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
             {
                 M1.score++;
                 // Integer range 2 to 86, loaded by build index rather than name.
@@ -239,13 +239,13 @@ public class L5 : UnityEngine.MonoBehaviour
         }
         if (M1.gauntlet)
         {
-            if (UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
             {
                 // The fixed-order run always goes on to level 6.
                 UnityEngine.Application.LoadLevel("Level 6");
             }
         }
-        if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.035f - 12, UnityEngine.Screen.height / 1.55f - 12, ((float)48), ((float)48)), ninja))
+        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.035f - 12, UnityEngine.Screen.height / 1.55f - 12, ((float)48), ((float)48)), ninja))
         {
             lFive = true;
             roulette = UnityEngine.Random.Range(1, 31);

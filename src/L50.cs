@@ -125,7 +125,7 @@ public class L50 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFifty);
 		// random rat
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Build indices 2 to 86. This loads by index, not by scene name.
@@ -133,9 +133,9 @@ public class L50 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		// random rat and change level for gauntlet
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 51");
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 51");
 		// next level rat
-		if (GUI.Button(new Rect(Screen.width / 5, Screen.height / 11, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 5, Screen.height / 11, 48, 48), ninja))
 		{
 			paused = false;
 			lFifty = true;

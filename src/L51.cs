@@ -125,7 +125,7 @@ public class L51 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFiftyOne);
 		// random rat
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Picks build index 2 to 86 across all tiers.
@@ -133,9 +133,9 @@ public class L51 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		// random rat and change level for gauntlet
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 52");
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 52");
 		// next level rat
-		if (GUI.Button(new Rect(Screen.width / 1.15f, Screen.height / 18, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.15f, Screen.height / 18, 48, 48), ninja))
 		{
 			paused = false;
 			lFiftyOne = true;

@@ -126,7 +126,7 @@ public class L52 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFiftyTwo);
 		// random rat
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// Chooses build index 2 to 86 and loads by index.
@@ -134,9 +134,9 @@ public class L52 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		// random rat and change level for gauntlet
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 53");
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 53");
 		// next level rat
-		if (GUI.Button(new Rect(-16, Screen.height / 2.2f, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(-16, Screen.height / 2.2f, 48, 48), ninja))
 		{
 			paused = false;
 			lFiftyTwo = true;

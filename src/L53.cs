@@ -273,14 +273,14 @@ public void OnGUI () {
 		//random ninja buttons
 		if (M1.endless == true){
 			// Endless mode loads by build index, 2 to 86, and scores one point per ninja.
-			if (GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
 				M1.score = M1.score+1;
 				roulette = Random.Range(2, 87);
 				Application.LoadLevel(roulette);
 			}
 		}
 		if (M1.gauntlet == true){
-			if (GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
 				
 				Application.LoadLevel("Level 54");
 				}
@@ -288,7 +288,7 @@ public void OnGUI () {
 		
 		//end of random level buttons
 		
-		if (GUI.Button (new Rect (Screen.width/2.2f, -6, 48, 48), ninja)){
+		if (!die && GUI.Button (new Rect (Screen.width/2.2f, -6, 48, 48), ninja)){
 			
 			paused = false;
 			lFiftyThree = true;

@@ -269,14 +269,14 @@ public void OnGUI () {
 		//random ninja buttons
 		if (M1.endless == true){
 			// Endless mode adds a point and jumps to a random build index from 2 to 86.
-			if (GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
 				M1.score = M1.score+1;
 				roulette = Random.Range(2, 87);
 				Application.LoadLevel(roulette);
 			}
 		}
 		if (M1.gauntlet == true){
-			if (GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
 				
 				Application.LoadLevel("Level 56");
 				}
@@ -284,7 +284,7 @@ public void OnGUI () {
 		
 		//end of random level buttons
 		
-		if (GUI.Button (new Rect (Screen.width/2.06f, Screen.height/1.60f, 48, 48), ninja)){
+		if (!die && GUI.Button (new Rect (Screen.width/2.06f, Screen.height/1.60f, 48, 48), ninja)){
 			
 			paused = false;
 			lFiftyFive = true;

@@ -137,7 +137,7 @@ void OnGUI ()
 	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height) , levelFiftySix, ScaleMode.StretchToFill, true, 0);
 	if (M1.endless)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
 		{
 			M1.score ++;
 			// Endless mode picks any scene index 2..86 by build order, not by level name.
@@ -147,12 +147,12 @@ void OnGUI ()
 	}
 	if (M1.gauntlet)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
 		{
 			Application.LoadLevel("Level 57");
 		}
 	}
-	if (GUI.Button(new Rect(Screen.width/3.7f, Screen.height/3.3f, 48,48),ninja))
+	if (!die && GUI.Button(new Rect(Screen.width/3.7f, Screen.height/3.3f, 48,48),ninja))
 	{
 		paused = false;
 		lFiftySix = true;

@@ -127,7 +127,7 @@ void OnGUI ()
 	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height) , levelFiftySeven, ScaleMode.StretchToFill, true, 0);
 	if (M1.endless)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
 		{
 			M1.score ++;
 			// Picks by build index 2..86 across all levels.
@@ -137,7 +137,7 @@ void OnGUI ()
 	}
 	if (M1.gauntlet)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
 		{
 			// Gauntlet mode moves on in fixed order to the next level.
 			Application.LoadLevel("Level 58");
@@ -145,7 +145,7 @@ void OnGUI ()
 	}
 	// The divisors near 1 put the ninja close to the bottom-right corner, e.g. x = 1040/1.04 =
 	// 1000 on a 1040-wide screen.
-	if (GUI.Button(new Rect(Screen.width/1.04f, Screen.height/1.15f, 48,48),ninja))
+	if (!die && GUI.Button(new Rect(Screen.width/1.04f, Screen.height/1.15f, 48,48),ninja))
 	{
 		paused = false;
 		lFiftySeven = true;

@@ -127,7 +127,7 @@ void OnGUI ()
 	GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height) , levelFiftyEight, ScaleMode.StretchToFill, true, 0);
 	if (M1.endless)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x,((Rect)randRect).y, 48,48),ninja))
 		{
 			M1.score ++;
 			// The upper bound is exclusive, so scene indices run 2..86.
@@ -137,14 +137,14 @@ void OnGUI ()
 	}
 	if (M1.gauntlet)
 	{
-		if (GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
+		if (!die && GUI.Button(new Rect(((Rect)randRect).x, ((Rect)randRect).y, 48,48),ninja))
 		{
 			// In gauntlet mode the next level is fixed instead of random.
 			Application.LoadLevel("Level 59");
 		}
 	}
 	// Places the ninja at about 85% of the width and 67% of the height, e.g. 1180/1.18 = 1000.
-	if (GUI.Button(new Rect(Screen.width/1.18f, Screen.height/1.5f, 48,48),ninja))
+	if (!die && GUI.Button(new Rect(Screen.width/1.18f, Screen.height/1.5f, 48,48),ninja))
 	{
 		paused = false;
 		lFiftyEight = true;

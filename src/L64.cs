@@ -89,11 +89,11 @@ public class L64 : MonoBehaviour {
         GUI.skin = mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixtyFour);
         // Endless mode loads by build index, from 2 to 86.
-        if(M1.endless) { if(GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
-        if(M1.gauntlet) { if(GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 65"); }
+        if(M1.endless) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
+        if(M1.gauntlet) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 65"); }
         // The button sits in the top-left corner, with 16 pixels off each edge. The click sets
         // state, and Update performs the load.
-        if (GUI.Button(new Rect(-16, -16, 48, 48), ninja)) {
+        if (!die && GUI.Button(new Rect(-16, -16, 48, 48), ninja)) {
             lSixtyFour = true; roulette = Random.Range(61, 86); paused = false; M1.hardDone++;
             // Timed mode needs 25 clears and other modes need 12. The saved unlock value is only
             // raised.

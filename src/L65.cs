@@ -112,7 +112,7 @@ public class L65 : MonoBehaviour
         GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
                         levelSixtyFive);
         
-        if (M1.endless && GUI.Button((Rect)randRect, ninja))
+        if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
         {
             M1.score++;
             // Build indices 2..86, chosen from the whole game, not just this tier.
@@ -120,12 +120,12 @@ public class L65 : MonoBehaviour
             Application.LoadLevel(roulette);
         }
         // Gauntlet walks the levels in order, so this leads to the next one.
-        if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+        if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
             Application.LoadLevel("Level 66");
         
         // The button sits 12px past the right edge and 16px above the top, so only part of it
         // shows.
-        if (GUI.Button(new Rect(Screen.width - 36,-16,48,48), ninja))
+        if (!die && GUI.Button(new Rect(Screen.width - 36,-16,48,48), ninja))
         {
             lSixtyFive = true;
             roulette = UnityEngine.Random.Range(61,86);

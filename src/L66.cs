@@ -111,7 +111,7 @@ public class L66 : MonoBehaviour
         GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
                                  levelSixtySix);
         
-        if (M1.endless && GUI.Button((Rect)randRect, ninja))
+        if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
         {
             M1.score++;
             // Picks any build index from 2 to 86 across all tiers.
@@ -119,11 +119,11 @@ public class L66 : MonoBehaviour
             Application.LoadLevel(roulette);
         }
         // Gauntlet mode advances in fixed order to the next level.
-        if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+        if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
             Application.LoadLevel("Level 67");
         
         // The button's top edge is at height-42, so 6 of its 48 pixels hang below the screen.
-        if (GUI.Button(new Rect(0,Screen.height - 42,48,48), ninja))
+        if (!die && GUI.Button(new Rect(0,Screen.height - 42,48,48), ninja))
         {
             lSixtySix = true;
             roulette = UnityEngine.Random.Range(61,86);

@@ -112,7 +112,7 @@ public class L67 : MonoBehaviour
         GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
                                  levelSixtySeven);
         
-        if (M1.endless && GUI.Button((Rect)randRect, ninja))
+        if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
         {
             M1.score++;
             // Build indices 2..86, spanning every tier.
@@ -120,11 +120,11 @@ public class L67 : MonoBehaviour
             Application.LoadLevel(roulette);
         }
         // Gauntlet goes on to the next level in sequence.
-        if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+        if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
             Application.LoadLevel("Level 68");
         
         // x sits 12px past the right edge. y is height/10, so a 1080-tall screen puts it at 108.
-        if (GUI.Button(new Rect(Screen.width - 36,Screen.height / 10,48,48), ninja))
+        if (!die && GUI.Button(new Rect(Screen.width - 36,Screen.height / 10,48,48), ninja))
         {
             lSixtySeven = true;
             roulette = UnityEngine.Random.Range(61,86);

@@ -111,7 +111,7 @@ public class L68 : MonoBehaviour
         GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),
                                  levelSixtyEight);
         
-        if (M1.endless && GUI.Button((Rect)randRect, ninja))
+        if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
         {
             M1.score++;
             // Any build index from 2 to 86, not limited to this tier.
@@ -119,12 +119,12 @@ public class L68 : MonoBehaviour
             Application.LoadLevel(roulette);
         }
         // Gauntlet proceeds to the following level in order.
-        if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+        if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
             Application.LoadLevel("Level 69");
         
         // x is width/1.25, which is 1536 on a 1920-wide screen. y of -16 hides the top third of
         // the button.
-        if (GUI.Button(new Rect(Screen.width / 1.25f,-16,48,48), ninja))
+        if (!die && GUI.Button(new Rect(Screen.width / 1.25f,-16,48,48), ninja))
         {
             lSixtyEight = true;
             roulette = UnityEngine.Random.Range(61,86);

@@ -211,7 +211,7 @@ public class L69 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSixtyNine);
-		if (M1.endless && GUI.Button((Rect) randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
 			// Endless mode loads by build index 2..86, not by level name, so it depends on scene
@@ -219,12 +219,12 @@ public class L69 : MonoBehaviour
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect) randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			// Gauntlet walks levels in fixed order; this one leads to 70.
 			Application.LoadLevel("Level 70");
 		}
-		if (GUI.Button(new Rect((float) Screen.width / 2.47f, (float) (Screen.height - 36), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float) Screen.width / 2.47f, (float) (Screen.height - 36), 48f, 48f), ninja))
 		{
 			lSixtyNine = true;
 			roulette = UnityEngine.Random.Range(61, 86);

@@ -229,19 +229,19 @@ public class L7 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSeven);
-		if (M1.endless && GUI.Button((Rect) randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
 			// Build index 2..86, so this depends on scene order in the build settings.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect) randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			// Gauntlet order sends this level on to Level 8.
 			Application.LoadLevel("Level 8");
 		}
-		if (GUI.Button(new Rect((float) Screen.width / 1.2f - 12f, (float) (Screen.height / 20 - 12), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float) Screen.width / 1.2f - 12f, (float) (Screen.height / 20 - 12), 48f, 48f), ninja))
 		{
 			lSeven = true;
 			roulette = UnityEngine.Random.Range(1, 31);

@@ -208,19 +208,19 @@ public class L70 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSeventy);
-		if (M1.endless && GUI.Button((Rect) randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
 			// Uses build indices 2..86, tied to scene order in the build settings.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect) randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			// Fixed gauntlet order: this level leads to 71.
 			Application.LoadLevel("Level 71");
 		}
-		if (GUI.Button(new Rect((float) Screen.width / 1.25f, (float) Screen.height / 2.6f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float) Screen.width / 1.25f, (float) Screen.height / 2.6f, 48f, 48f), ninja))
 		{
 			lSeventy = true;
 			roulette = UnityEngine.Random.Range(61, 86);

@@ -249,7 +249,7 @@ public object randRect;
 				//Gauntlet and Endless
 		if (M1.endless)
 		{
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				M1.score++;
 				// Build indices 2..86, not scene names. This relies on the build order of levels.
@@ -260,14 +260,14 @@ public object randRect;
 			
 		if (M1.gauntlet)
 		{		
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				Application.LoadLevel("Level 72");
 			}
 		}
 		
 		// The fixed ninja is drawn in every mode, alongside any random one.
-		if (GUI.Button (new Rect(Screen.width / 30,Screen.height / 1.36f,48,48), ninja))
+		if (!die && GUI.Button (new Rect(Screen.width / 30,Screen.height / 1.36f,48,48), ninja))
 		{
 			lSeventyOne = true;
 			roulette = Random.Range(61, 86);

@@ -245,7 +245,7 @@ public object randRect;
 				//Gauntlet and Endless
 		if (M1.endless)
 		{
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				M1.score++;
 				// Range 2..86 is used as a build index, so the scene order in the build matters.
@@ -256,14 +256,14 @@ public object randRect;
 			
 		if (M1.gauntlet)
 		{		
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				// Gauntlet goes in fixed order to the next level.
 				Application.LoadLevel("Level 73");
 			}
 		}
 		
-		if (GUI.Button (new Rect(Screen.width/1.1f,Screen.height/4,48,48), ninja))
+		if (!die && GUI.Button (new Rect(Screen.width/1.1f,Screen.height/4,48,48), ninja))
 		{
 			lSeventyTwo = true;
 			roulette = Random.Range(61, 86);

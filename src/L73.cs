@@ -243,7 +243,7 @@ public object randRect;
 					
 		if (M1.endless)
 		{
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				M1.score++;
 				// Treated as a build index 2..86, not a level number.
@@ -254,7 +254,7 @@ public object randRect;
 			
 		if (M1.gauntlet)
 		{		
-			if (GUI.Button ((Rect)randRect, ninja))
+			if (!die && GUI.Button ((Rect)randRect, ninja))
 			{
 				// Gauntlet always advances to the fixed next level.
 				Application.LoadLevel("Level 74");
@@ -262,7 +262,7 @@ public object randRect;
 		}
 		
 		// Present in every mode, in addition to the random gauntlet or endless ninja.
-		if (GUI.Button (new Rect(Screen.width/1.15f,Screen.height/3,48,48), ninja))
+		if (!die && GUI.Button (new Rect(Screen.width/1.15f,Screen.height/3,48,48), ninja))
 		{
 			lSeventyThree = true;
 			roulette = Random.Range(61, 86);

@@ -215,19 +215,19 @@ public class L78 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSeventyEight);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// The upper bound is exclusive, so this gives build indices 2 to 86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// The gauntlet goes through levels in fixed order, 78 then 79.
 			Application.LoadLevel("Level 79");
 		}
-		if (GUI.Button(new Rect(Screen.width - 36, Screen.height / 5, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width - 36, Screen.height / 5, 48, 48), ninja))
 		{
 			lSeventyEight = true;
 			roulette = UnityEngine.Random.Range(61, 86);

@@ -214,19 +214,19 @@ public class L79 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSeventyNine);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// The upper bound is exclusive, so this gives build indices 2 to 86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// The gauntlet goes through levels in fixed order, 79 then 80.
 			Application.LoadLevel("Level 80");
 		}
-		if (GUI.Button(new Rect(Screen.width / 6.5f, Screen.height / 20, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 6.5f, Screen.height / 20, 48, 48), ninja))
 		{
 			lSeventyNine = true;
 			roulette = UnityEngine.Random.Range(61, 86);

@@ -233,20 +233,20 @@ public class L8 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelEight);
-		if (M1.endless && GUI.Button((Rect)randRect, ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// The upper bound is exclusive, so this gives build indices 2 to 86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button((Rect)randRect, ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// The gauntlet goes through levels in fixed order, 8 then 9.
 			Application.LoadLevel("Level 9");
 		}
 		// The button starts 12 pixels above the top edge, so only part of it shows.
-		if (GUI.Button(new Rect(Screen.width / 4.5f - 12, -12, 48, 48), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 4.5f - 12, -12, 48, 48), ninja))
 		{
 			lEight = true;
 			roulette = UnityEngine.Random.Range(1, 31);

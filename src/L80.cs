@@ -156,7 +156,7 @@ public class L80 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0, 0, Screen.width,Screen.height), levelEighty);
 		
 		if(M1.endless &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		{			
 			M1.score++;
 			// Picks a build index from 2 to 86. The upper bound is exclusive.
@@ -165,12 +165,12 @@ public class L80 : MonoBehaviour {
 		}
 		// Gauntlet runs in fixed order, so the next level is 81.
 		if(M1.gauntlet &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		Application.LoadLevel("Level 81");
 		
 		// The position scales with the screen, so the ninja sits on the same spot of the picture
 		// at any resolution.
-		if(GUI.Button(new Rect( Screen.width - 36, Screen.height/1.5f, 48, 48), ninja))
+		if(!die && GUI.Button(new Rect( Screen.width - 36, Screen.height/1.5f, 48, 48), ninja))
 		{
 			lEighty = true;
 			roulette = Random.Range(61, 86);

@@ -153,7 +153,7 @@ public class L81 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0, 0, Screen.width,Screen.height), levelEightyOne);
 		
 		if(M1.endless &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		{			
 			M1.score++;
 			// Endless mode jumps to any build index from 2 to 86 and adds one to the score.
@@ -162,12 +162,12 @@ public class L81 : MonoBehaviour {
 		}
 		// In gauntlet mode the fixed next stop is level 82.
 		if(M1.gauntlet &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		Application.LoadLevel("Level 82");
 		
 		// The ninja's spot is given as a fraction of the screen, so it tracks the picture at any
 		// resolution.
-		if(GUI.Button(new Rect( Screen.width/67, Screen.height/4.8f, 48, 48), ninja))
+		if(!die && GUI.Button(new Rect( Screen.width/67, Screen.height/4.8f, 48, 48), ninja))
 		{
 			lEightyOne = true;
 			roulette = Random.Range(61, 86);

@@ -152,7 +152,7 @@ public class L82 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0, 0, Screen.width,Screen.height), levelEightyTwo);
 		
 		if(M1.endless &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		{			
 			M1.score++;
 			// Endless mode picks a build index from 2 to 86, since the top bound is exclusive.
@@ -161,12 +161,12 @@ public class L82 : MonoBehaviour {
 		}
 		// In gauntlet mode the next level is fixed at 83.
 		if(M1.gauntlet &&
-			GUI.Button((Rect)randRect, ninja))
+			!die && GUI.Button((Rect)randRect, ninja))
 		Application.LoadLevel("Level 83");
 		
 		// The fractions scale with the screen, so the button follows the picture at any
 		// resolution.
-		if(GUI.Button(new Rect( Screen.width/1.28f, Screen.height/1.55f, 48, 48), ninja))
+		if(!die && GUI.Button(new Rect( Screen.width/1.28f, Screen.height/1.55f, 48, 48), ninja))
 		{
 			lEightyTwo = true;
 			roulette = Random.Range(61, 86);

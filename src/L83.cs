@@ -156,17 +156,17 @@ public class  L83 : MonoBehaviour{
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelEightyThree);
 		// The endless button sits at randRect and uses Random.Range(2, 87) for a build index from 2
 		// to 86, since the upper bound is exclusive.
-		if (M1.endless && GUI.Button (randRect, ninja)) {
+		if (M1.endless && !die && GUI.Button (randRect, ninja)) {
 			M1.score++;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet runs go through the levels in fixed order, so this level always leads to 84.
-		if (M1.gauntlet && GUI.Button (randRect, ninja)) {
+		if (M1.gauntlet && !die && GUI.Button (randRect, ninja)) {
 			Application.LoadLevel("Level 84");
 		}
 		// The hidden ninja sits at about 1/70 of the width and 80 percent of the height.
-		if (GUI.Button (new Rect (Screen.width / 70, Screen.height / 1.25f, 48, 48), ninja)) {
+		if (!die && GUI.Button (new Rect (Screen.width / 70, Screen.height / 1.25f, 48, 48), ninja)) {
 			lEightyThree = true;
 			roulette = Random.Range(61, 86);
 			paused = false;

@@ -158,18 +158,18 @@ public class  L84 : MonoBehaviour{
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelEightyFour);
 		// The endless button sits at randRect and picks a build index from 2 to 86, since the upper
 		// bound of Random.Range is exclusive.
-		if (M1.endless && GUI.Button (randRect, ninja)) {
+		if (M1.endless && !die && GUI.Button (randRect, ninja)) {
 			M1.score++;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// In a gauntlet run, level 84 always leads to 85.
-		if (M1.gauntlet && GUI.Button (randRect, ninja)) {
+		if (M1.gauntlet && !die && GUI.Button (randRect, ninja)) {
 			Application.LoadLevel("Level 85");
 		}
 		// The ninja button starts at (-16, -16), so only its lower right 32 by 32 part shows on
 		// screen.
-		if (GUI.Button (new Rect (-16, -16, 48, 48), ninja)) {
+		if (!die && GUI.Button (new Rect (-16, -16, 48, 48), ninja)) {
 			lEightyFour = true;
 			roulette = Random.Range(61, 86);
 			paused = false;

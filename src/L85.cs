@@ -158,18 +158,18 @@ public class  L85 : MonoBehaviour{
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelEightyFive);
 		// The endless button sits at randRect and picks a build index from 2 to 86, since the upper
 		// bound of Random.Range is exclusive.
-		if (M1.endless && GUI.Button (randRect, ninja)) {
+		if (M1.endless && !die && GUI.Button (randRect, ninja)) {
 			M1.score++;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Level 85 ends the gauntlet, so a run returns to the menu.
-		if (M1.gauntlet && GUI.Button (randRect, ninja)) {
+		if (M1.gauntlet && !die && GUI.Button (randRect, ninja)) {
 			Application.LoadLevel("Menu 1");
 		}
 		// The ninja sits at about 90 percent of the width and 36 percent of the height, for
 		// example x of about 724 on an 800 pixel wide screen.
-		if (GUI.Button (new Rect (Screen.width / 1.105f, Screen.height/2.75f, 48, 48), ninja)) {
+		if (!die && GUI.Button (new Rect (Screen.width / 1.105f, Screen.height/2.75f, 48, 48), ninja)) {
 			lEightyFive = true;
 			roulette = Random.Range(61, 86);
 			paused = false;

@@ -234,7 +234,7 @@ public class L74 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventyFour);
 		// randRect is set only when gauntlet or endless is on, and the unboxing here runs only
 		// under those same flags.
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
 			// This is a build index, not a level name. The int overload excludes 87, so indices
@@ -242,14 +242,14 @@ public class L74 : MonoBehaviour
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			// Gauntlet advances in fixed order to the next level rather than picking at random.
 			Application.LoadLevel("Level 75");
 		}
 		// The fixed hidden ninja sits near the top-right corner, partly off screen (x = width-36,
 		// y = -6).
-		if (GUI.Button(new Rect((float)(Screen.width - 36), (float)(-6), 49f, 48f), ninja))
+		if (!die && GUI.Button(new Rect((float)(Screen.width - 36), (float)(-6), 49f, 48f), ninja))
 		{
 			lSeventyFour = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -529,19 +529,19 @@ public class L75 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventyFive);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
 			// Endless mode loads by build index 2..86, and any level can come up, solved or not.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 76");
 		}
 		// The position scales with the screen. On 800x600 it lands at about (592, 428).
-		if (GUI.Button(new Rect(Screen.width / 1.35f, Screen.height / 1.4f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.35f, Screen.height / 1.4f, 48f, 48f), ninja))
 		{
 			lSeventyFive = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -814,20 +814,20 @@ public class L76 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventySix);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
 			// The chosen build index falls in 2..86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 77");
 		}
 		// On 800x600 the spot is at about (755, 504). The button can extend past the right and
 		// bottom edges on small screens.
-		if (GUI.Button(new Rect(Screen.width / 1.06f, Screen.height / 1.19f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.06f, Screen.height / 1.19f, 48f, 48f), ninja))
 		{
 			lSeventySix = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -1096,19 +1096,19 @@ public class L77 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventySeven);
-		if (M1.endless && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
 			// The int Random.Range excludes 87.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			Application.LoadLevel("Level 78");
 		}
 		// On 800x600 the spot is at about (727, 540), near the bottom-right corner.
-		if (GUI.Button(new Rect(Screen.width / 1.1f, Screen.height / 1.11f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.1f, Screen.height / 1.11f, 48f, 48f), ninja))
 		{
 			lSeventySeven = true;
 			roulette = UnityEngine.Random.Range(61, 86);

@@ -103,6 +103,37 @@ public class LevelTests
 			Engine.Run(1f);
 			Assert.Equal(button == "EASY MODE", Game.Level != 0);
 		}
+
+		// Under the dead picture a press on a ninja finds nothing, on every level: the fixed one first,
+		// since it loads a level a frame later.
+		var faults = new List<string>();
+		for (int level = 1; level <= 85; level++)
+		{
+			foreach (bool endless in new[] { true, false })
+			{
+				Game.Start();
+				M1.timeMode = true;
+				M1.endless = endless;
+				M1.gauntlet = !endless;
+				Game.Open("Level " + level);
+				var ninjas = Engine.Drawn.Where(drawn => drawn.Text == "ninja").Select(drawn => drawn.Rect).Reverse().ToList();
+				while (Game.Find("dead") == null)
+				{
+					Engine.Frame();
+				}
+				foreach (Rect rect in ninjas)
+				{
+					Game.Press(rect.x + rect.width / 2, rect.y + rect.height / 2);
+					Engine.Run(0.4f);
+				}
+				Game.AwaitLoad();
+				if (Engine.Scene != "Menu 1" || M1.score != 0 || Found(level))
+				{
+					faults.Add($"Level {level}, endless {endless}: score {M1.score}, found {Found(level)}, then {Engine.Scene}");
+				}
+			}
+		}
+		Assert.Empty(faults);
 	}
 
 	[Fact]

@@ -297,6 +297,7 @@ public class L11 : MonoBehaviour
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				new WaitForSeconds(0.5f);
 				print(paused);
 				

@@ -264,6 +264,7 @@ public class L13 : MonoBehaviour
             {
                 Time.timeScale = this.currentTimeScale;
                 this.paused = false;
+                this.pauseTime = 0;
                 new WaitForSeconds(0.5f);
                 print(this.paused);
             }

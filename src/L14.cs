@@ -266,6 +266,7 @@ public class L14 : MonoBehaviour
             {
                 Time.timeScale = this.currentTimeScale;
                 this.paused = false;
+                this.pauseTime = 0;
                 new WaitForSeconds(0.5f);
                 print(this.paused);
             }

@@ -285,6 +285,7 @@ public class L17 : UnityEngine.MonoBehaviour
 			{
 				UnityEngine.Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				new UnityEngine.WaitForSeconds(0.5f);
 				UnityEngine.MonoBehaviour.print(paused);
 			}

@@ -225,6 +225,7 @@ public class L2 : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width/2 - 256, Screen.height/2 - 48,512,48),"Resume")){
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				print (paused);
 			}
 			

@@ -270,6 +270,7 @@ public class L22 : MonoBehaviour
 			{
 				Time.timeScale = this.currentTimeScale;
 				this.paused = false;
+				this.pauseTime = 0;
 				new WaitForSeconds(0.5f);
 				print(this.paused);
 			}

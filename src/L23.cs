@@ -294,6 +294,7 @@ public class L23 : MonoBehaviour
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				print(paused);
 			}
 			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512, 48), "Main Menu"))

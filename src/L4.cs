@@ -297,6 +297,7 @@ public class L4 : MonoBehaviour
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0f;
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}

@@ -198,6 +198,7 @@ public class L6 : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width/2-256, Screen.height/2-48, 512, 48), "Resume")) {
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				// This does not wait; a yield inside a coroutine would be needed for a delay.
 				new WaitForSeconds(0.5f);
 				print(paused);

@@ -276,6 +276,7 @@ public class L7 : MonoBehaviour
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0f;
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}

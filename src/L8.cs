@@ -281,6 +281,7 @@ public class L8 : MonoBehaviour
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				// Constructing WaitForSeconds outside a coroutine does not wait.
 				new WaitForSeconds(0.5f);
 				print(paused);

@@ -250,6 +250,7 @@ public class L9 : MonoBehaviour
 		if(GUI.Button(new Rect(Screen.width/2 - 256 , Screen.height/2 - 48, 512, 48), "Resume")){	
 		Time.timeScale = currentTimeScale;
 		paused = false;
+		pauseTime = 0;
 		new WaitForSeconds(0.5f);
 		print(paused);
 

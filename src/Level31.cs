@@ -212,6 +212,7 @@ public class L26 : MonoBehaviour {
 			if(GUI.Button (new Rect (Screen.width / 2 - 256, Screen.height / 2 - 48, 512, 48), "Resume")){
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				// The constructed object is never yielded, so resuming is not delayed.
 				new WaitForSeconds(0.5f);
 				print (paused);
@@ -427,6 +428,7 @@ public class L27 : MonoBehaviour {
 			if(GUI.Button (new Rect (Screen.width / 2 - 256, Screen.height / 2 - 48, 512, 48), "Resume")){
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				new WaitForSeconds(0.5f);
 				print (paused);
 			}
@@ -634,6 +636,7 @@ public class L28 : MonoBehaviour {
 			if(GUI.Button (new Rect (Screen.width / 2 - 256, Screen.height / 2 - 48, 512, 48), "Resume")){
 				Time.timeScale = currentTimeScale;
 				paused = false;
+				pauseTime = 0;
 				new WaitForSeconds(0.5f);
 				print (paused);
 			}

@@ -95,7 +95,7 @@ public class L1 : MonoBehaviour
 				
 				else if (paused == false && pauseTime >= Time.time)
 				{
-					paused = true;
+					paused = !die;
 				}
 		
 			}

@@ -76,7 +76,7 @@ public class L10 : MonoBehaviour
 
 				else if (paused == false && pauseTime >= Time.time)
 				{
-					paused = true;
+					paused = !die;
 				}
 		
 			}

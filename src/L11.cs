@@ -75,7 +75,7 @@ public class L11 : MonoBehaviour
 
 				else if (paused == false && pauseTime >= Time.time)
 				{
-					paused = true;
+					paused = !die;
 				}
 		
 			}

@@ -64,7 +64,7 @@ public class L13 : MonoBehaviour
             }
             else if (!this.paused && this.pauseTime >= Time.time)
             {
-                this.paused = true;
+                this.paused = !this.die;
             }
         }
         this.currentTimeScale = 1;

@@ -72,7 +72,7 @@ public class L15 : UnityEngine.MonoBehaviour
 			{
 				if (!paused && !(pauseTime < UnityEngine.Time.time))
 				{
-					paused = true;
+					paused = !die;
 				}
 			}
 		}

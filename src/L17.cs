@@ -69,7 +69,7 @@ public class L17 : UnityEngine.MonoBehaviour
 			{
 				if (!paused && !(pauseTime < UnityEngine.Time.time))
 				{
-					paused = true;
+					paused = !die;
 				}
 			}
 		}

@@ -58,7 +58,7 @@ public class L18 : MonoBehaviour {
             if(!paused && pauseTime == 0)
                 pauseTime = Time.time + 0.3f;
             else if (!paused && pauseTime >= Time.time)
-                paused = true;
+                paused = !die;
 			}
 			
 			

@@ -67,7 +67,7 @@ public class L20 : MonoBehaviour
 			}
 			else if (!this.paused && !(this.pauseTime < Time.time))
 			{
-				this.paused = true;
+				this.paused = !this.die;
 			}
 		}
 		this.currentTimeScale = 1;

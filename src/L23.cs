@@ -88,7 +88,7 @@ public class L23 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1;

@@ -81,7 +81,7 @@ public class L24 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1;

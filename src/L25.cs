@@ -80,7 +80,7 @@ public class L25 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1;

@@ -53,7 +53,7 @@ public void Update(){
 				pauseTime = Time.time + .3f;
 		}
 		else if (paused == false && !( pauseTime < Time.time)){
-				paused = true;
+				paused = !die;
 		}
 	}
 	// Time.timeScale is rewritten every frame, so paused must be true on every frame for the game

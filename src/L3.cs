@@ -40,7 +40,7 @@ public void Update(){
 				pauseTime = Time.time + .3f;
 		}
 		else if (paused == false && !( pauseTime < Time.time)){
-				paused = true;
+				paused = !die;
 		}
 	}
 	currentTimeScale = 1;

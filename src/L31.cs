@@ -61,7 +61,7 @@ public class L31 : MonoBehaviour
 			if (paused == false && pauseTime == 0)
 				pauseTime = Time.time + .3F;
 			else if ((paused == false) && (pauseTime >= Time.time))
-				paused = true;
+				paused = !die;
 		}
 		// Resetting to 1 every frame means a pause never leaves the game slowed after unpausing.
 		currentTimeScale = 1.0F;

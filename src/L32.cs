@@ -54,7 +54,7 @@ public class L32 : MonoBehaviour
 			if (paused == false && pauseTime == 0)
 				pauseTime = Time.time + .3F;
 			else if ((paused == false) && (pauseTime >= Time.time))
-				paused = true;
+				paused = !die;
 		}
 		currentTimeScale = 1.0F;
 		if (paused == true)

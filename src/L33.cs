@@ -54,7 +54,7 @@ public class L33 : MonoBehaviour
 			if (paused == false && pauseTime == 0)
 				pauseTime = Time.time + .3F;
 			else if ((paused == false) && (pauseTime >= Time.time))
-				paused = true;
+				paused = !die;
 		}
 		// Restored to 1 each frame so unpausing always returns to normal speed.
 		currentTimeScale = 1.0F;

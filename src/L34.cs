@@ -90,7 +90,7 @@ public class L34 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1f;

@@ -83,7 +83,7 @@ public class L35 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1f;

@@ -56,7 +56,7 @@ public class L37 : MonoBehaviour {
 		if(Input.GetKeyDown("mouse 0")){
 			//pausing the game
 			if(paused == false && pauseTime == 0) pauseTime = Time.time + 300 * 0.001f;		//allow to work for 0.3 secs
-			else if(paused == false && pauseTime >= Time.time) paused = true;
+			else if(paused == false && pauseTime >= Time.time) paused = !die;
 		}
 		// This evaluates to 1, so unpausing restores normal speed.
 		currentTimeScale = 0.1f * 10;

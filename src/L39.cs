@@ -53,7 +53,7 @@ public class L39 : MonoBehaviour {
 		if(Input.GetKeyDown("mouse 0")){
 			//pausing the game
 			if(paused == false && pauseTime == 0) pauseTime = Time.time + 300 * 0.001f;		//allow to work for 0.3 secs
-			else if(paused == false && pauseTime >= Time.time) paused = true;
+			else if(paused == false && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 0.1f * 10;
 		// timeScale 0 freezes Time.time, which also holds the death timer.

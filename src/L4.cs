@@ -87,7 +87,7 @@ public class L4 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		// Time.timeScale is global and outlasts the scene. Writing it every frame puts it back to

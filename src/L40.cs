@@ -85,7 +85,7 @@ public class L40 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		// Time.timeScale is global. It is reset here each unpaused frame so a pause cannot carry

@@ -84,7 +84,7 @@ public class L41 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		// timeScale is global and persists between scenes, so it is set back to 1 on every frame

@@ -68,7 +68,7 @@ public class L42 : MonoBehaviour
 			}
 			else if (!paused && pauseTime >= Time.time)
 			{
-				paused = true;
+				paused = !die;
 			}
 		}	
 		currentTimeScale = 1;

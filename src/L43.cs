@@ -62,7 +62,7 @@ public class L43 : MonoBehaviour
 			}
 			else if (!paused && pauseTime >= Time.time)
 			{
-				paused = true;
+				paused = !die;
 			}
 		}	
 		currentTimeScale = 1;

@@ -63,7 +63,7 @@ public class L44 : MonoBehaviour
 			}
 			else if (!paused && pauseTime >= Time.time)
 			{
-				paused = true;
+				paused = !die;
 			}
 		}	
 		currentTimeScale = 1;

@@ -80,7 +80,7 @@ public class L45 : MonoBehaviour
 			// A second click inside the window sets paused, so a double click pauses.
 			// Time.timeScale 0 freezes Time.time, so the window never expires while paused.
 			if (paused == false && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (paused == false && pauseTime >= Time.time) paused = true;
+			else if (paused == false && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		if (paused == true) {

@@ -73,7 +73,7 @@ public class L46 : MonoBehaviour
 			// A double click within 0.3 seconds pauses. With timeScale 0, Time.time stops, so the
 			// pause holds until Resume.
 			if (paused == false && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (paused == false && pauseTime >= Time.time) paused = true;
+			else if (paused == false && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		if (paused == true) {

@@ -72,7 +72,7 @@ public class L47 : MonoBehaviour
 		if (Input.GetKeyDown("mouse 0")) {
 			// A first click arms a 0.3-second window. A second click inside it pauses.
 			if (paused == false && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (paused == false && pauseTime >= Time.time) paused = true;
+			else if (paused == false && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		if (paused == true) {

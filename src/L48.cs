@@ -73,7 +73,7 @@ public class L48 : UnityEngine.MonoBehaviour
             {
                 if (!(paused) && !(pauseTime < UnityEngine.Time.time))
                 {
-                    paused = true;
+                    paused = !die;
                 }
             }
         }

@@ -71,7 +71,7 @@ public class L49 : UnityEngine.MonoBehaviour
             {
                 if (!(paused) && !(pauseTime < UnityEngine.Time.time))
                 {
-                    paused = true;
+                    paused = !die;
                 }
             }
         }

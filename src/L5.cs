@@ -70,7 +70,7 @@ public class L5 : UnityEngine.MonoBehaviour
             {
                 if (!(paused) && !(pauseTime < UnityEngine.Time.time))
                 {
-                    paused = true;
+                    paused = !die;
                 }
             }
         }

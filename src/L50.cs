@@ -67,7 +67,7 @@ public class L50 : MonoBehaviour
 		if (Input.GetKeyDown("mouse 0")){
 			// The first click opens a 0.3 second window, and a second click inside it pauses.
 			if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (!paused && pauseTime >= Time.time) paused = true;
+			else if (!paused && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		// Time.timeScale is global and persists across scene loads, so it is set on every frame.

@@ -67,7 +67,7 @@ public class L51 : MonoBehaviour
 		if (Input.GetKeyDown("mouse 0")){
 			// A second click within 0.3 seconds of the first sets paused.
 			if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (!paused && pauseTime >= Time.time) paused = true;
+			else if (!paused && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		// The time scale is global and carries across scenes, so it is reapplied on every frame.

@@ -68,7 +68,7 @@ public class L52 : MonoBehaviour
 		if (Input.GetKeyDown("mouse 0")){
 			// A double click within 0.3 seconds pauses.
 			if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-			else if (!paused && pauseTime >= Time.time) paused = true;
+			else if (!paused && pauseTime >= Time.time) paused = !die;
 		}
 		currentTimeScale = 1;
 		// Because timeScale is global and persists across scenes, it is written on every frame.

@@ -56,7 +56,7 @@ if (Input.GetKeyDown("mouse 0")){
 if (!paused && pauseTime == 0){
 pauseTime = Time.time+.30f;
 }else if (!paused && pauseTime >= Time.time){
-paused = true;
+paused = !die;
 }
 }
 currentTimeScale = 1;

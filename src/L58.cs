@@ -58,7 +58,7 @@ void Update ()
         //if the second click comes before pauseTime runs out then it actually pauses the game
         else if (paused == false && pauseTime >= Time.time)
       	{
-        	paused = true;
+        	paused = !die;
     	}
   	}
    	//sets the current timeScale to a default of 1

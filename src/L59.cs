@@ -73,7 +73,7 @@ public class L59 : MonoBehaviour {
 			if ((!paused) && (pauseTime == 0))
 				pauseTime = Time.time + 0.3f;
 			else if ((!paused) && (pauseTime >= Time.time))
-				paused = true;
+				paused = !die;
 		}
 		
 		currentTimeScale = 1.0f;

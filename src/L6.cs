@@ -65,7 +65,7 @@ public class L6 : MonoBehaviour {
 			if ((!paused) && (pauseTime == 0))
 				pauseTime = Time.time + 0.3f;
 			else if ((!paused) && (pauseTime >= Time.time))
-				paused = true;
+				paused = !die;
 		}
 		
 		currentTimeScale = 1.0f;

@@ -49,7 +49,7 @@ public class L61 : MonoBehaviour {
         // the window.
         if(Input.GetKeyDown("mouse 0")) {
             if(!paused && pauseTime == 0) pauseTime = Time.time + 0.3f; // not paused? start timer
-            else if(!paused && pauseTime >= Time.time) paused = true;    // if not paused and timer is on, then turn on paused
+            else if(!paused && pauseTime >= Time.time) paused = !die;    // if not paused and timer is on, then turn on paused, unless dead
         }
         currentTimeScale = 1;
         if(paused) Time.timeScale = 0;

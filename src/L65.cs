@@ -61,7 +61,7 @@ public class L65 : MonoBehaviour
         // A first click opens a 0.3s window. A second click inside that window pauses the game.
         if (UnityEngine.Input.GetKeyDown("mouse 0"))
             if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-            else if (!paused && !(pauseTime < Time.time)) paused = true;
+            else if (!paused && !(pauseTime < Time.time)) paused = !die;
 
         currentTimeScale = 1f;
         

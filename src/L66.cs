@@ -61,7 +61,7 @@ public class L66 : MonoBehaviour
         // Two clicks within 0.3s pause the game. A single click only arms the window.
         if (Input.GetKeyDown("mouse 0"))
             if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-            else if (!paused && !(pauseTime < Time.time)) paused = true;
+            else if (!paused && !(pauseTime < Time.time)) paused = !die;
 
         currentTimeScale = 1f;
         

@@ -61,7 +61,7 @@ public class L67 : MonoBehaviour
         // A double click within 0.3s pauses the game. The first click just opens the window.
         if (UnityEngine.Input.GetKeyDown("mouse 0"))
             if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-            else if (!paused && !(pauseTime < Time.time)) paused = true;
+            else if (!paused && !(pauseTime < Time.time)) paused = !die;
 
         currentTimeScale = 1f;
         

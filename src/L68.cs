@@ -60,7 +60,7 @@ public class L68 : MonoBehaviour
         // The second of two clicks within 0.3s pauses the game.
         if (Input.GetKeyDown("mouse 0"))
             if (!paused && pauseTime == 0) pauseTime = Time.time + 0.3f;
-            else if (!paused && !(pauseTime < Time.time)) paused = true;
+            else if (!paused && !(pauseTime < Time.time)) paused = !die;
 
         currentTimeScale = 1f;
         

@@ -75,7 +75,7 @@ public class L7 : MonoBehaviour
 		}
 		else if (Input.GetKeyDown("mouse 0") && !paused && pauseTime >= Time.time)
 		{
-			paused = true;
+			paused = !die;
 		}
 		currentTimeScale = 1f;
 		if (paused)

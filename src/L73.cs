@@ -79,7 +79,7 @@ public object randRect;
 			
 			else if (!paused && pauseTime >= Time.time)	//If the game has not been paused and the time required between pausing is NOT met
 			{
-				paused = true;	//Pause the game
+				paused = !die;	//Pause the game, unless dead
 			}
 		}		
 	

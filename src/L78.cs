@@ -80,7 +80,7 @@ public class L78 : MonoBehaviour
 			}
 			else if (!paused && !(pauseTime < Time.time))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		// Time scale is reset to 1 every frame, so Time.timeScale is 0 only while paused.

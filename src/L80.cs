@@ -69,7 +69,7 @@ public class L80 : MonoBehaviour {
 				pauseTime = Time.time + 0.3f;
 			}
 			else if(!paused && !(pauseTime < Time.time))
-				paused = true;
+				paused = !die;
 		}
 		
 		currentTimeScale = 1;

@@ -67,7 +67,7 @@ public class L81 : MonoBehaviour {
 				pauseTime = Time.time + 0.3f;
 			}
 			else if(!paused && !(pauseTime < Time.time))
-				paused = true;
+				paused = !die;
 		}
 		
 		currentTimeScale = 1;

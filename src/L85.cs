@@ -54,7 +54,7 @@ public class  L85 : MonoBehaviour{
 			if (!paused && pauseTime == 0) {
 				pauseTime = Time.time + 0.3f;
 			} else if (!paused && pauseTime >= Time.time)
-				paused = true;
+				paused = !die;
 		}
 		// Time.timeScale persists across scene loads, so it is reset to 1 every frame unless
 		// paused.

@@ -69,7 +69,7 @@ public class L9 : MonoBehaviour
 		if (paused == false && pauseTime == 0){//if not paused and pause timer isnt active
 			pauseTime = Time.time + 0.3f; //activate pause timer
 		} else if (paused == false && pauseTime >= Time.time){ //if not paused and pause timer is active
-			paused = true;
+			paused = !die;
 	}
 	}	
 		// The scale that unpausing restores is always 1.

@@ -54,7 +54,7 @@ public class L26 : MonoBehaviour {
 			if(paused == false && pauseTime == 0)
 				pauseTime = Time.time + 0.30f;
 			else if(paused == false && pauseTime >= Time.time)
-				paused = true;
+				paused = !die;
 		}
 		// The scale is reset to 1 every frame, so Resume always restores normal speed.
 		currentTimeScale = 1.0f;
@@ -277,7 +277,7 @@ public class L27 : MonoBehaviour {
 			if(paused == false && pauseTime == 0)
 				pauseTime = Time.time + 0.30f;
 			else if(paused == false && pauseTime >= Time.time)
-				paused = true;
+				paused = !die;
 		}
 		currentTimeScale = 1.0f;
 		if(paused)
@@ -488,7 +488,7 @@ public class L28 : MonoBehaviour {
 			if(paused == false && pauseTime == 0)
 				pauseTime = Time.time + 0.30f;
 			else if(paused == false && pauseTime >= Time.time)
-				paused = true;
+				paused = !die;
 		}
 		currentTimeScale = 1.0f;
 		if(paused)

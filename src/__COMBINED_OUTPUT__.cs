@@ -92,7 +92,7 @@ public class L74 : MonoBehaviour
 			}
 			else if ((!paused) && (!(pauseTime < Time.time)))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		// This is reset to 1 every frame, so Resume always restores normal speed.
@@ -394,7 +394,7 @@ public class L75 : MonoBehaviour
 			}
 			else if ((!paused) && (!(pauseTime < Time.time)))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1f;
@@ -678,7 +678,7 @@ public class L76 : MonoBehaviour
 			}
 			else if ((!paused) && (!(pauseTime < Time.time)))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1f;
@@ -960,7 +960,7 @@ public class L77 : MonoBehaviour
 			}
 			else if ((!paused) && (!(pauseTime < Time.time)))
 			{
-				paused = true;
+				paused = !die;
 			}
 		}
 		currentTimeScale = 1f;

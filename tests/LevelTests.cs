@@ -104,8 +104,8 @@ public class LevelTests
 			Assert.Equal(button == "EASY MODE", Game.Level != 0);
 		}
 
-		// Under the dead picture a press on a ninja finds nothing, on every level: the fixed one first,
-		// since it loads a level a frame later.
+		// Under the dead picture a quick double press on the ninjas finds nothing and does not pause,
+		// on every level: the fixed one first, since it loads a level a frame later.
 		var faults = new List<string>();
 		for (int level = 1; level <= 85; level++)
 		{
@@ -124,7 +124,6 @@ public class LevelTests
 				foreach (Rect rect in ninjas)
 				{
 					Game.Press(rect.x + rect.width / 2, rect.y + rect.height / 2);
-					Engine.Run(0.4f);
 				}
 				Game.AwaitLoad();
 				if (Engine.Scene != "Menu 1" || M1.score != 0 || Found(level))

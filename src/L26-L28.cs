@@ -172,18 +172,18 @@ public class L26 : MonoBehaviour {
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentySix);
 		// In endless mode each find scores one point and loads a scene by build index 2..86, not
 		// by level name.
-		if(M1.endless == true && !die && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode walks the levels in fixed order, this one to Level 27.
-		if(M1.gauntlet == true && !die && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
 			Application.LoadLevel("Level 27");
 		}
 		// The fixed hit box is placed as a fraction of the screen and offset 12 pixels, so it
 		// follows the picture at any resolution.
-		if(!die && !die && GUI.Button (new Rect (Screen.width / 2.90f-12, Screen.height / 4.50f-12,48,48), ninja)) 
+		if(!die && GUI.Button (new Rect (Screen.width / 2.90f-12, Screen.height / 4.50f-12,48,48), ninja)) 
 		{ 
 			// This flag is static, so it outlives the scene load and keeps the level out of later
 			// rolls for the whole run.
@@ -390,17 +390,17 @@ public class L27 : MonoBehaviour {
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentySeven);
 		// Endless mode loads by build index 2..86 and adds one to the score.
-		if(M1.endless == true && !die && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
-		if(M1.gauntlet == true && !die && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
 			Application.LoadLevel("Level 28");
 		}
 		// Screen.height / 23 is integer division, so the button's vertical spot moves in
 		// whole-pixel steps, e.g. 768 / 23 = 33, then minus 12 gives 21.
-		if(!die && !die && GUI.Button (new Rect (Screen.width / 1.25f-12, Screen.height / 23-12,48,48), ninja)) 
+		if(!die && GUI.Button (new Rect (Screen.width / 1.25f-12, Screen.height / 23-12,48,48), ninja)) 
 		{ 
 			// Static flag: stays true across scene loads so later rolls skip this level.
 			lTwentySeven = true;
@@ -600,16 +600,16 @@ public class L28 : MonoBehaviour {
 	public virtual void OnGUI (){
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentyEight);
-		if(M1.endless == true && !die && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
-		if(M1.gauntlet == true && !die && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
 			Application.LoadLevel("Level 29");
 		}
 		// Screen.height / 7 is integer division, e.g. 768 / 7 = 109, then minus 12 gives 97.
-		if(!die && !die && GUI.Button (new Rect (Screen.width / 1.45f-12, Screen.height / 7-12,48,48), ninja)) 
+		if(!die && GUI.Button (new Rect (Screen.width / 1.45f-12, Screen.height / 7-12,48,48), ninja)) 
 		{ 
 			lTwentyEight = true;
 			roulette = Random.Range(1, 31);

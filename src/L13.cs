@@ -78,7 +78,7 @@ public class L13 : MonoBehaviour
         }
         foreach (Touch currentTouch in Input.touches)
         {
-            if (((GUIElement)this.guiTexture).HitTest((Vector3)currentTouch.position))
+            if (this.guiTexture.HitTest(currentTouch.position))
             {
             }
         }

@@ -35,7 +35,7 @@ public class L15 : UnityEngine.MonoBehaviour
 			// The int Random.Range excludes its maximum, so x runs from 0 to width-50. With the 48
 			// pixel size, the button always stays on screen. For example, at 800 wide, x is 0..750
 			// and the right edge is at most 798.
-			randRect = new UnityEngine.Rect((float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.width - 49)), (float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.height - 49)), (float)48, (float)48);
+			randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), 48, 48);
 		}
 	}
 	public virtual void Update()
@@ -89,7 +89,7 @@ public class L15 : UnityEngine.MonoBehaviour
 			UnityEngine.Touch[] tempUnityEngine_Touchs = UnityEngine.Input.touches;
 			for (int i = 0; i < tempUnityEngine_Touchs.Length; i++)
 			{
-				UnityEngine.Touch theTouch = (UnityEngine.Touch)tempUnityEngine_Touchs[i];
+				UnityEngine.Touch theTouch = tempUnityEngine_Touchs[i];
 				if (!paused)
 				{
 				}
@@ -251,7 +251,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		}
 		// The position scales with the screen, less 12 pixels. At 1920x1080, that is 1920/1.14-12
 		// ≈ 1672 and 1080/1.55-12 ≈ 685.
-		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.14f - 12, UnityEngine.Screen.height / 1.55f - 12, (float)48, (float)48), ninja))
+		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.14f - 12, UnityEngine.Screen.height / 1.55f - 12, 48, 48), ninja))
 		{
 			L15.lFifteen = true;
 			roulette = UnityEngine.Random.Range(1, 31);
@@ -286,7 +286,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
 			UnityEngine.GUI.skin = swordSkin;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 - 48), (float)(512), (float)(48)), "Resume"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, 512, 48), "Resume"))
 			{
 				UnityEngine.Time.timeScale = currentTimeScale;
 				paused = false;
@@ -294,7 +294,7 @@ public class L15 : UnityEngine.MonoBehaviour
 				new UnityEngine.WaitForSeconds(0.5f);
 				UnityEngine.MonoBehaviour.print(paused);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 + 48), (float)(512), (float)(48)), "Main Menu"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
 			{
 				UnityEngine.Application.LoadLevel("Menu 1");
 			}

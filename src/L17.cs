@@ -34,7 +34,7 @@ public class L17 : UnityEngine.MonoBehaviour
 		{
 			// Because Random.Range on ints leaves out the maximum, x stays within 0..width-50 and
 			// the 48 pixel button fits. At 1280 wide, x is at most 1230.
-			randRect = new UnityEngine.Rect((float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.width - 49)), (float)(UnityEngine.Random.Range((int)0, (int)UnityEngine.Screen.height - 49)), (float)48, (float)48);
+			randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), 48, 48);
 		}
 	}
 	public virtual void Update()
@@ -86,7 +86,7 @@ public class L17 : UnityEngine.MonoBehaviour
 			UnityEngine.Touch[] tempUnityEngine_Touchs = UnityEngine.Input.touches;
 			for (int i = 0; i < tempUnityEngine_Touchs.Length; i++)
 			{
-				UnityEngine.Touch theTouch = (UnityEngine.Touch)tempUnityEngine_Touchs[i];
+				UnityEngine.Touch theTouch = tempUnityEngine_Touchs[i];
 				if (!paused)
 				{
 				}
@@ -246,7 +246,7 @@ public class L17 : UnityEngine.MonoBehaviour
 			}
 		}
 		// At 1920x1080 the button lands at 1920/1.15-12 ≈ 1657 and 1080/1.3-12 ≈ 819.
-		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.15f - 12, UnityEngine.Screen.height / 1.3f - 12, (float)48, (float)48), ninja))
+		if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.15f - 12, UnityEngine.Screen.height / 1.3f - 12, 48, 48), ninja))
 		{
 			L17.lSeventeen = true;
 			roulette = UnityEngine.Random.Range(1, 31);
@@ -281,7 +281,7 @@ public class L17 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
 			UnityEngine.GUI.skin = swordSkin;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 - 48), (float)(512), (float)(48)), "Resume"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, 512, 48), "Resume"))
 			{
 				UnityEngine.Time.timeScale = currentTimeScale;
 				paused = false;
@@ -289,7 +289,7 @@ public class L17 : UnityEngine.MonoBehaviour
 				new UnityEngine.WaitForSeconds(0.5f);
 				UnityEngine.MonoBehaviour.print(paused);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((int)(UnityEngine.Screen.width / 2 - 256), (int)(UnityEngine.Screen.height / 2 + 48), (float)(512), (float)(48)), "Main Menu"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
 			{
 				UnityEngine.Application.LoadLevel("Menu 1");
 			}

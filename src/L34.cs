@@ -52,7 +52,7 @@ public class L34 : MonoBehaviour
 			// Random.Range with ints excludes the upper bound, so x is 0..width-50 and the
 			// 48-pixel button stays fully on screen. It is only set in gauntlet or endless mode,
 			// and OnGUI casts it only in those modes.
-			randRect = new Rect((float)Random.Range(0, Screen.width - 49), (float)Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(Random.Range(0, Screen.width - 49), Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -235,7 +235,7 @@ public class L34 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtyFour);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelThirtyFour);
 		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
@@ -248,7 +248,7 @@ public class L34 : MonoBehaviour
 		{
 			Application.LoadLevel("Level 35");
 		}
-		if (!die && GUI.Button(new Rect((float)(Screen.width / 30), (float)Screen.height / 2.5f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 30, Screen.height / 2.5f, 48f, 48f), ninja))
 		{
 			// Clearing paused keeps a tap on the ninja from also being treated as the second tap
 			// of a pause.
@@ -280,9 +280,9 @@ public class L34 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				// Resetting pauseTime lets the next tap open a new double-tap window.
 				Time.timeScale = currentTimeScale;
@@ -290,7 +290,7 @@ public class L34 : MonoBehaviour
 				pauseTime = 0f;
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -301,7 +301,7 @@ public class L34 : MonoBehaviour
 		}
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 }

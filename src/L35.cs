@@ -48,7 +48,7 @@ public class L35 : MonoBehaviour
 			// With int bounds the maximum is exclusive, so the 48-pixel button always fits inside
 			// the screen. It is set only for gauntlet or endless mode, the only modes that cast
 			// it.
-			randRect = new Rect((float)Random.Range(0, Screen.width - 49), (float)Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(Random.Range(0, Screen.width - 49), Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -227,7 +227,7 @@ public class L35 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtyFive);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelThirtyFive);
 		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
@@ -239,7 +239,7 @@ public class L35 : MonoBehaviour
 		{
 			Application.LoadLevel("Level 36");
 		}
-		if (!die && GUI.Button(new Rect((float)(Screen.width - 36), (float)Screen.height / 1.7f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width - 36, Screen.height / 1.7f, 48f, 48f), ninja))
 		{
 			// This keeps the ninja tap from counting as a pause double-tap.
 			paused = false;
@@ -270,9 +270,9 @@ public class L35 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -280,7 +280,7 @@ public class L35 : MonoBehaviour
 				pauseTime = 0f;
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -291,7 +291,7 @@ public class L35 : MonoBehaviour
 		}
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 }

@@ -51,7 +51,7 @@ public class L36 : MonoBehaviour
 		{
 			// The exclusive int upper bound keeps the 48-pixel button inside the screen. randRect
 			// is assigned only in gauntlet or endless mode, and only those modes cast it.
-			randRect = new Rect((float)Random.Range(0, Screen.width - 49), (float)Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(Random.Range(0, Screen.width - 49), Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -230,7 +230,7 @@ public class L36 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelThirtySix);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelThirtySix);
 		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
@@ -242,7 +242,7 @@ public class L36 : MonoBehaviour
 		{
 			Application.LoadLevel("Level 37");
 		}
-		if (!die && GUI.Button(new Rect((float)(Screen.width / 40), (float)(Screen.height / 7), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 40, Screen.height / 7, 48f, 48f), ninja))
 		{
 			// This stops the tap on the ninja from also counting toward a pause.
 			paused = false;
@@ -273,9 +273,9 @@ public class L36 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -283,7 +283,7 @@ public class L36 : MonoBehaviour
 				pauseTime = 0f;
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -294,7 +294,7 @@ public class L36 : MonoBehaviour
 		}
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 }

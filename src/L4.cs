@@ -54,7 +54,7 @@ public class L4 : MonoBehaviour
 		{
 			// The integer Random.Range excludes its maximum, so x is at most width - 50. With a
 			// 48-pixel button this keeps the whole button on screen.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -74,14 +74,14 @@ public class L4 : MonoBehaviour
 		{
 			pauseTime = 0f;
 		}
-		if ((double)pauseTime == 0.0)
+		if (pauseTime == 0f)
 		{
 			paused = false;
 		}
 		// A first click opens a 0.3-second window. A second click inside that window sets paused.
 		if (Input.GetKeyDown("mouse 0"))
 		{
-			if (!paused && (double)pauseTime == 0.0)
+			if (!paused && pauseTime == 0f)
 			{
 				pauseTime = Time.time + 0.3f;
 			}
@@ -247,7 +247,7 @@ public class L4 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelFour);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelFour);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
@@ -261,7 +261,7 @@ public class L4 : MonoBehaviour
 		}
 		// Fixed position of the hidden ninja. On a 1024-wide screen x is 1024 / 1.1 - 12, about
 		// 919.
-		if (!die && GUI.Button(new Rect((float)Screen.width / 1.1f - (float)12, (float)Screen.height / 1.07f - (float)12, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.1f - 12f, Screen.height / 1.07f - 12f, 48f, 48f), ninja))
 		{
 			lFour = true;
 			roulette = UnityEngine.Random.Range(1, 31);
@@ -291,9 +291,9 @@ public class L4 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -301,7 +301,7 @@ public class L4 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -313,7 +313,7 @@ public class L4 : MonoBehaviour
 		// Drawn last, so the death image covers the pause menu and the buttons.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

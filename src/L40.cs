@@ -53,7 +53,7 @@ public class L40 : MonoBehaviour
 		{
 			// Random.Range over ints excludes the maximum, so the 48-pixel button always fits on
 			// screen.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -71,7 +71,7 @@ public class L40 : MonoBehaviour
 		{
 			pauseTime = 0f;
 		}
-		if ((double)pauseTime == 0.0)
+		if (pauseTime == 0f)
 		{
 			paused = false;
 		}
@@ -79,7 +79,7 @@ public class L40 : MonoBehaviour
 		// window.
 		if (Input.GetKeyDown("mouse 0"))
 		{
-			if (!paused && (double)pauseTime == 0.0)
+			if (!paused && pauseTime == 0f)
 			{
 				pauseTime = Time.time + 0.3f;
 			}
@@ -244,7 +244,7 @@ public class L40 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelForty);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelForty);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
@@ -258,7 +258,7 @@ public class L40 : MonoBehaviour
 		}
 		// On a 1024 by 768 screen this is about x 898, y 128. Screen.height / 6 is integer
 		// division.
-		if (!die && GUI.Button(new Rect((float)Screen.width / 1.14f, (float)(Screen.height / 6), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.14f, Screen.height / 6, 48f, 48f), ninja))
 		{
 			// Clearing paused here stops a double click on the ninja from opening the pause menu.
 			paused = false;
@@ -290,9 +290,9 @@ public class L40 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -302,7 +302,7 @@ public class L40 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -314,7 +314,7 @@ public class L40 : MonoBehaviour
 		// Painted after everything else, so the death image hides all the controls.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

@@ -52,7 +52,7 @@ public class L41 : MonoBehaviour
 		{
 			// The maximum of Random.Range is exclusive, so x and y stay at most 50 below the
 			// screen size and the button fits.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -71,14 +71,14 @@ public class L41 : MonoBehaviour
 		{
 			pauseTime = 0f;
 		}
-		if ((double)pauseTime == 0.0)
+		if (pauseTime == 0f)
 		{
 			paused = false;
 		}
 		// The pause opens only on a second click within 0.3 seconds of the first.
 		if (Input.GetKeyDown("mouse 0"))
 		{
-			if (!paused && (double)pauseTime == 0.0)
+			if (!paused && pauseTime == 0f)
 			{
 				pauseTime = Time.time + 0.3f;
 			}
@@ -242,7 +242,7 @@ public class L41 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelFortyOne);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelFortyOne);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score++;
@@ -256,7 +256,7 @@ public class L41 : MonoBehaviour
 		}
 		// The hidden ninja sits at the top-left corner, with 12 pixels off screen on each side.
 		// Only a 36 by 36 area can be tapped.
-		if (!die && GUI.Button(new Rect((float)(-12), (float)(-12), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(-12f, -12f, 48f, 48f), ninja))
 		{
 			// Resetting paused stops the tap that found the ninja from also counting toward a
 			// pause.
@@ -289,9 +289,9 @@ public class L41 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -300,7 +300,7 @@ public class L41 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -312,7 +312,7 @@ public class L41 : MonoBehaviour
 		// Drawn last, so it covers the level image, the buttons and the pause menu.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

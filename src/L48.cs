@@ -35,7 +35,7 @@ public class L48 : UnityEngine.MonoBehaviour
         {
             // Random.Range with ints excludes the max, so x runs 0 to width-50. The 48-pixel ninja
             // therefore always lies fully on screen.
-            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), ((float)48), ((float)48));
+            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), 48, 48);
         }
     }
     
@@ -80,7 +80,7 @@ public class L48 : UnityEngine.MonoBehaviour
         currentTimeScale = 1;
         if (paused)
         {
-            UnityEngine.Time.timeScale = ((float)0);
+            UnityEngine.Time.timeScale = 0;
         }
         if (!(paused))
         {
@@ -250,7 +250,7 @@ public class L48 : UnityEngine.MonoBehaviour
                 UnityEngine.Application.LoadLevel("Level 49");
             }
         }
-        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.06f, UnityEngine.Screen.height / 9.5f, ((float)48), ((float)48)), ninja))
+        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.06f, UnityEngine.Screen.height / 9.5f, 48, 48), ninja))
         {
             paused = false;
             lFortyEight = true;
@@ -285,7 +285,7 @@ public class L48 : UnityEngine.MonoBehaviour
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
             UnityEngine.GUI.skin = swordSkin;
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, ((float)512), ((float)48)), "Resume"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, 512, 48), "Resume"))
             {
                 UnityEngine.Time.timeScale = currentTimeScale;
                 paused = false;
@@ -293,7 +293,7 @@ public class L48 : UnityEngine.MonoBehaviour
                 new UnityEngine.WaitForSeconds(0.5f);
                 UnityEngine.MonoBehaviour.print(paused);
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, ((float)512), ((float)48)), "Main Menu"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
                 UnityEngine.Application.LoadLevel("Menu 1");
             }

@@ -33,7 +33,7 @@ public class L49 : UnityEngine.MonoBehaviour
         {
             // The integer max is exclusive, so x lies in 0 to width-50. This keeps the 48-pixel
             // button inside the screen.
-            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), ((float)48), ((float)48));
+            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), 48, 48);
         }
     }
     
@@ -78,7 +78,7 @@ public class L49 : UnityEngine.MonoBehaviour
         currentTimeScale = 1;
         if (paused)
         {
-            UnityEngine.Time.timeScale = ((float)0);
+            UnityEngine.Time.timeScale = 0;
         }
         if (!(paused))
         {
@@ -246,7 +246,7 @@ public class L49 : UnityEngine.MonoBehaviour
                 UnityEngine.Application.LoadLevel("Level 50");
             }
         }
-        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.45f, UnityEngine.Screen.height / 2.1f, ((float)48), ((float)48)), ninja))
+        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.45f, UnityEngine.Screen.height / 2.1f, 48, 48), ninja))
         {
             paused = false;
             lFortyNine = true;
@@ -281,7 +281,7 @@ public class L49 : UnityEngine.MonoBehaviour
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
             UnityEngine.GUI.skin = swordSkin;
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, ((float)512), ((float)48)), "Resume"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, 512, 48), "Resume"))
             {
                 UnityEngine.Time.timeScale = currentTimeScale;
                 paused = false;
@@ -289,7 +289,7 @@ public class L49 : UnityEngine.MonoBehaviour
                 new UnityEngine.WaitForSeconds(0.5f);
                 UnityEngine.MonoBehaviour.print(paused);
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, ((float)512), ((float)48)), "Main Menu"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
                 UnityEngine.Application.LoadLevel("Menu 1");
             }

@@ -33,7 +33,7 @@ public class L5 : UnityEngine.MonoBehaviour
         {
             // Exclusive integer max keeps x within 0 to width-50, so the 48-pixel ninja stays on
             // screen.
-            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), ((float)48), ((float)48));
+            randRect = new UnityEngine.Rect(UnityEngine.Random.Range(0, UnityEngine.Screen.width - 49), UnityEngine.Random.Range(0, UnityEngine.Screen.height - 49), 48, 48);
         }
     }
     
@@ -77,7 +77,7 @@ public class L5 : UnityEngine.MonoBehaviour
         currentTimeScale = 1;
         if (paused)
         {
-            UnityEngine.Time.timeScale = ((float)0);
+            UnityEngine.Time.timeScale = 0;
         }
         if (!(paused))
         {
@@ -245,7 +245,7 @@ public class L5 : UnityEngine.MonoBehaviour
                 UnityEngine.Application.LoadLevel("Level 6");
             }
         }
-        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.035f - 12, UnityEngine.Screen.height / 1.55f - 12, ((float)48), ((float)48)), ninja))
+        if (!die && UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 1.035f - 12, UnityEngine.Screen.height / 1.55f - 12, 48, 48), ninja))
         {
             lFive = true;
             roulette = UnityEngine.Random.Range(1, 31);
@@ -279,7 +279,7 @@ public class L5 : UnityEngine.MonoBehaviour
         {
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), bamboo);
             UnityEngine.GUI.skin = swordSkin;
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, ((float)512), ((float)48)), "Resume"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 - 48, 512, 48), "Resume"))
             {
                 UnityEngine.Time.timeScale = currentTimeScale;
                 paused = false;
@@ -287,7 +287,7 @@ public class L5 : UnityEngine.MonoBehaviour
                 new UnityEngine.WaitForSeconds(0.5f);
                 UnityEngine.MonoBehaviour.print(paused);
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, ((float)512), ((float)48)), "Main Menu"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
                 UnityEngine.Application.LoadLevel("Menu 1");
             }

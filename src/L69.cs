@@ -48,7 +48,7 @@ public class L69 : MonoBehaviour
 		timer = Time.time + 5f;
 		die = false;
 		if (M1.gauntlet || M1.endless)
-			randRect = new Rect((float) UnityEngine.Random.Range(0, Screen.width - 49), (float) UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 	}
 
 	public virtual void Update()
@@ -210,7 +210,7 @@ public class L69 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSixtyNine);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSixtyNine);
 		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
@@ -224,7 +224,7 @@ public class L69 : MonoBehaviour
 			// Gauntlet walks levels in fixed order; this one leads to 70.
 			Application.LoadLevel("Level 70");
 		}
-		if (!die && GUI.Button(new Rect((float) Screen.width / 2.47f, (float) (Screen.height - 36), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 2.47f, Screen.height - 36, 48f, 48f), ninja))
 		{
 			lSixtyNine = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -253,9 +253,9 @@ public class L69 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -263,7 +263,7 @@ public class L69 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -275,7 +275,7 @@ public class L69 : MonoBehaviour
 		// Drawn last so the dead overlay covers the level and the pause menu.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

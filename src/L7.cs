@@ -47,7 +47,7 @@ public class L7 : MonoBehaviour
 		timer = Time.time + 15f;
 		die = false;
 		if (M1.gauntlet || M1.endless)
-			randRect = new Rect((float) UnityEngine.Random.Range(0, Screen.width - 49), (float) UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 	}
 
 	public virtual void Update()
@@ -228,7 +228,7 @@ public class L7 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSeven);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeven);
 		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
@@ -241,7 +241,7 @@ public class L7 : MonoBehaviour
 			// Gauntlet order sends this level on to Level 8.
 			Application.LoadLevel("Level 8");
 		}
-		if (!die && GUI.Button(new Rect((float) Screen.width / 1.2f - 12f, (float) (Screen.height / 20 - 12), 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.2f - 12f, Screen.height / 20 - 12, 48f, 48f), ninja))
 		{
 			lSeven = true;
 			roulette = UnityEngine.Random.Range(1, 31);
@@ -270,9 +270,9 @@ public class L7 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -280,7 +280,7 @@ public class L7 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -292,7 +292,7 @@ public class L7 : MonoBehaviour
 		// Last draw so the overlay sits on top of everything else.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

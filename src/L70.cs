@@ -47,7 +47,7 @@ public class L70 : MonoBehaviour
 		timer = Time.time + 5f;
 		die = false;
 		if (M1.gauntlet || M1.endless)
-			randRect = new Rect((float) UnityEngine.Random.Range(0, Screen.width - 49), (float) UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 	}
 
 	public virtual void Update()
@@ -207,7 +207,7 @@ public class L70 : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), levelSeventy);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventy);
 		if (M1.endless && !die && GUI.Button((Rect) randRect, ninja))
 		{
 			M1.score++;
@@ -220,7 +220,7 @@ public class L70 : MonoBehaviour
 			// Fixed gauntlet order: this level leads to 71.
 			Application.LoadLevel("Level 71");
 		}
-		if (!die && GUI.Button(new Rect((float) Screen.width / 1.25f, (float) Screen.height / 2.6f, 48f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width / 1.25f, Screen.height / 2.6f, 48f, 48f), ninja))
 		{
 			lSeventy = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -249,9 +249,9 @@ public class L70 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -259,7 +259,7 @@ public class L70 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float) (Screen.width / 2 - 256), (float) (Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -271,7 +271,7 @@ public class L70 : MonoBehaviour
 		// Drawn last so it covers the level and the pause menu.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float) Screen.width, (float) Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

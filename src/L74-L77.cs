@@ -52,7 +52,7 @@ public class L74 : MonoBehaviour
 		{
 			// Random.Range with ints excludes the max, so x falls in 0..width-50. With an 800-wide
 			// screen the 48-pixel button's right edge is at most 798, inside the screen.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -231,7 +231,7 @@ public class L74 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		// The background is drawn first, so every later control and overlay sits on top of it.
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventyFour);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventyFour);
 		// randRect is set only when gauntlet or endless is on, and the unboxing here runs only
 		// under those same flags.
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
@@ -249,7 +249,7 @@ public class L74 : MonoBehaviour
 		}
 		// The fixed hidden ninja sits near the top-right corner, partly off screen (x = width-36,
 		// y = -6).
-		if (!die && GUI.Button(new Rect((float)(Screen.width - 36), (float)(-6), 49f, 48f), ninja))
+		if (!die && GUI.Button(new Rect(Screen.width - 36, -6f, 49f, 48f), ninja))
 		{
 			lSeventyFour = true;
 			roulette = UnityEngine.Random.Range(61, 86);
@@ -282,11 +282,11 @@ public class L74 : MonoBehaviour
 		{
 			// The pause screen covers the level picture, and the sword skin applies only to these
 			// two buttons.
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
 			// The 512-wide buttons are centred by taking half the screen width minus 256. They sit
 			// 48 pixels above and below the vertical middle.
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -294,7 +294,7 @@ public class L74 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -307,7 +307,7 @@ public class L74 : MonoBehaviour
 		// final second.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 
@@ -359,7 +359,7 @@ public class L75 : MonoBehaviour
 		{
 			// With int arguments the max is excluded, which keeps the 48-pixel button fully on
 			// screen.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -528,7 +528,7 @@ public class L75 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventyFive);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventyFive);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
@@ -571,9 +571,9 @@ public class L75 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -581,7 +581,7 @@ public class L75 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -592,7 +592,7 @@ public class L75 : MonoBehaviour
 		}
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 
@@ -643,7 +643,7 @@ public class L76 : MonoBehaviour
 		{
 			// The ninja's rectangle is rolled once per scene load and then reused every OnGUI
 			// pass.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -813,7 +813,7 @@ public class L76 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventySix);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventySix);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
@@ -855,9 +855,9 @@ public class L76 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -865,7 +865,7 @@ public class L76 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -876,7 +876,7 @@ public class L76 : MonoBehaviour
 		}
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 
@@ -926,7 +926,7 @@ public class L77 : MonoBehaviour
 		if (M1.gauntlet || M1.endless)
 		{
 			// The max is excluded, so the 48-pixel button stays within the screen bounds.
-			randRect = new Rect((float)UnityEngine.Random.Range(0, Screen.width - 49), (float)UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
+			randRect = new Rect(UnityEngine.Random.Range(0, Screen.width - 49), UnityEngine.Random.Range(0, Screen.height - 49), 48f, 48f);
 		}
 	}
 
@@ -1095,7 +1095,7 @@ public class L77 : MonoBehaviour
 	public void OnGUI()
 	{
 		GUI.skin = mySkin;
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), levelSeventySeven);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventySeven);
 		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
 		{
 			M1.score = M1.score + 1;
@@ -1137,9 +1137,9 @@ public class L77 : MonoBehaviour
 		}
 		if (paused)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), bamboo);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), bamboo);
 			GUI.skin = swordSkin;
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 - 48), 512f, 48f), "Resume"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 - 48, 512f, 48f), "Resume"))
 			{
 				Time.timeScale = currentTimeScale;
 				paused = false;
@@ -1147,7 +1147,7 @@ public class L77 : MonoBehaviour
 				new WaitForSeconds(0.5f);
 				print(paused);
 			}
-			if (GUI.Button(new Rect((float)(Screen.width / 2 - 256), (float)(Screen.height / 2 + 48), 512f, 48f), "Main Menu"))
+			if (GUI.Button(new Rect(Screen.width / 2 - 256, Screen.height / 2 + 48, 512f, 48f), "Main Menu"))
 			{
 				Application.LoadLevel("Menu 1");
 			}
@@ -1159,7 +1159,7 @@ public class L77 : MonoBehaviour
 		// The overlay is drawn last so it hides the pause buttons during the final second.
 		if (die)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), dead);
+			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
 

@@ -259,7 +259,7 @@ public class L1 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect (0, 0, Screen.width, Screen.height), levelOne);
 		
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score += 1;
 			// Random.Range with ints excludes the maximum, so this loads build index 2 to 86.
@@ -269,7 +269,7 @@ public class L1 : MonoBehaviour
 		}
 		
 		// Gauntlet mode always continues to the next numbered level, not a random one.
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 2");
 		}

@@ -241,7 +241,7 @@ public class L10 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect (0, 0, Screen.width, Screen.height), levelTen);
 		
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score += 1;
 			// The integer maximum is excluded: build indices 2 to 86.
@@ -250,7 +250,7 @@ public class L10 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// Gauntlet mode moves on to the next numbered level.
 			Application.LoadLevel("Level 11");

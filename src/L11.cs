@@ -238,7 +238,7 @@ public class L11 : MonoBehaviour
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect (0, 0, Screen.width, Screen.height), levelEleven);
 		
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score += 1;
 			// The integer maximum is excluded: build indices 2 to 86.
@@ -247,7 +247,7 @@ public class L11 : MonoBehaviour
 			Application.LoadLevel(roulette);
 		}
 		
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// Gauntlet mode always continues to Level 12.
 			Application.LoadLevel("Level 12");

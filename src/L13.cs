@@ -215,7 +215,7 @@ public class L13 : MonoBehaviour
     {
         GUI.skin = this.mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelThirteen);
-        if (M1.endless && !this.die && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
+        if (M1.endless && !this.die && GUI.Button((Rect)this.randRect, this.ninja))
         {
             M1.score++;
             // Endless mode loads by build index from 2 to 86, since the upper bound is exclusive,
@@ -223,7 +223,7 @@ public class L13 : MonoBehaviour
             this.roulette = UnityEngine.Random.Range(2, 87);
             Application.LoadLevel(this.roulette);
         }
-        if (M1.gauntlet && !this.die && GUI.Button(new Rect(((Rect)this.randRect)), this.ninja))
+        if (M1.gauntlet && !this.die && GUI.Button((Rect)this.randRect, this.ninja))
         {
             Application.LoadLevel("Level 14");
         }

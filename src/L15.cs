@@ -86,10 +86,10 @@ public class L15 : UnityEngine.MonoBehaviour
 			UnityEngine.Time.timeScale = currentTimeScale;
 		}
 		{
-			UnityEngine.Touch[] tempUnityEngine_Touchs = UnityEngine.Input.touches;
-			for (int i = 0; i < tempUnityEngine_Touchs.Length; i++)
+			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+			for (int i = 0; i < touches.Length; i++)
 			{
-				UnityEngine.Touch theTouch = tempUnityEngine_Touchs[i];
+				UnityEngine.Touch theTouch = touches[i];
 				if (!paused)
 				{
 				}

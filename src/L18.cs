@@ -184,7 +184,7 @@ public class L18 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelEighteen);
 		
 		if(M1.endless){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				M1.score += 1;
 				// Loads by build index, not by name. Range(2,87) gives indices 2..86.
 				roulette = Random.Range(2,87);
@@ -192,7 +192,7 @@ public class L18 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				Application.LoadLevel("Level 19");
 			}}
 		

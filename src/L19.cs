@@ -180,7 +180,7 @@ public class L19 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelNineteen);
 		
 		if(M1.endless){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				M1.score += 1;
 				// Loads by build index. Range(2,87) gives indices 2..86.
 				roulette = Random.Range(2,87);
@@ -188,7 +188,7 @@ public class L19 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				// Gauntlet always advances to the next numbered level.
 				Application.LoadLevel("Level 20");
 			}}

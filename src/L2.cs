@@ -181,7 +181,7 @@ public class L2 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(0,0,Screen.width, Screen.height), levelTwo);
 		
 		if(M1.endless){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				M1.score += 1;
 				roulette = Random.Range(2,87);
 				// Loads by build index. Range(2,87) gives indices 2..86.
@@ -189,7 +189,7 @@ public class L2 : MonoBehaviour {
 		}}
 		
 		if(M1.gauntlet){
-			if(!die && GUI.Button(new Rect((Rect)randRect),ninja)){
+			if(!die && GUI.Button((Rect)randRect,ninja)){
 				Application.LoadLevel("Level 3");
 			}}
 		

@@ -79,12 +79,12 @@ public class L20 : MonoBehaviour
 		{
 			Time.timeScale = this.currentTimeScale;
 		}
-		foreach (Touch ua in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
 			if (!this.paused)
 			{
 			}
-			if (this.guiTexture.HitTest(ua.position))
+			if (this.guiTexture.HitTest(touch.position))
 			{
 			}
 		}
@@ -225,7 +225,7 @@ public class L20 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelTwenty);
 		if (M1.endless)
 		{
-			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button((Rect)this.randRect, this.ninja))
 			{
 				M1.score += 1;
 				// Endless loads by build index; Range excludes the upper bound, so indices 2 to 86
@@ -236,7 +236,7 @@ public class L20 : MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button((Rect)this.randRect, this.ninja))
 			{
 				Application.LoadLevel("Level 21");
 			}

@@ -76,12 +76,12 @@ public class L21 : MonoBehaviour
 		{
 			Time.timeScale = this.currentTimeScale;
 		}
-		foreach (Touch ua in Input.touches)
+		foreach (Touch touch in Input.touches)
 		{
 			if (!this.paused)
 			{
 			}
-			if (this.guiTexture.HitTest(ua.position))
+			if (this.guiTexture.HitTest(touch.position))
 			{
 			}
 		}
@@ -220,7 +220,7 @@ public class L21 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.levelTwentyOne);
 		if (M1.endless)
 		{
-			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button((Rect)this.randRect, this.ninja))
 			{
 				M1.score += 1;
 				// Build index 2 to 86; the upper bound is exclusive.
@@ -230,7 +230,7 @@ public class L21 : MonoBehaviour
 		}
 		if (M1.gauntlet)
 		{
-			if (!this.die && GUI.Button(new Rect((Rect)this.randRect), this.ninja))
+			if (!this.die && GUI.Button((Rect)this.randRect, this.ninja))
 			{
 				// Gauntlet moves on in fixed order rather than at random.
 				Application.LoadLevel("Level 22");

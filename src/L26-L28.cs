@@ -172,13 +172,13 @@ public class L26 : MonoBehaviour {
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentySix);
 		// In endless mode each find scores one point and loads a scene by build index 2..86, not
 		// by level name.
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode walks the levels in fixed order, this one to Level 27.
-		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button ((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 27");
 		}
 		// The fixed hit box is placed as a fraction of the screen and offset 12 pixels, so it
@@ -390,12 +390,12 @@ public class L27 : MonoBehaviour {
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentySeven);
 		// Endless mode loads by build index 2..86 and adds one to the score.
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
-		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button ((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 28");
 		}
 		// Screen.height / 23 is integer division, so the button's vertical spot moves in
@@ -600,12 +600,12 @@ public class L28 : MonoBehaviour {
 	public virtual void OnGUI (){
 		GUI.skin = mySkin;
 		GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), levelTwentyEight);
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score++;
 			roulette = Random.Range(2,87);
 			Application.LoadLevel(roulette);
 		}
-		if(M1.gauntlet == true && !die && GUI.Button (new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button ((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 29");
 		}
 		// Screen.height / 7 is integer division, e.g. 768 / 7 = 109, then minus 12 gives 97.

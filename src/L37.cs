@@ -116,13 +116,13 @@ public class L37 : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtySeven);
 		// Endless mode adds one to the score and loads a scene by build index from 2 to 86.
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score += 1;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode always goes to the next stage in order, ignoring the visited flags.
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 38");
 		}
 ////////////////////////////////////////////////////////////////

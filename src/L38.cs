@@ -115,13 +115,13 @@ public class L38 : MonoBehaviour {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyEight);
 		// Endless scoring: one point per hit, then a random build index from 2 to 86.
-		if(M1.endless == true &&  !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true &&  !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score += 1;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet mode moves on in fixed order to the next stage.
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 39");
 		}
 		//if the player clicks the ninja, we need to change the level number to a random number

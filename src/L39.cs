@@ -110,13 +110,13 @@ public class L39 : MonoBehaviour {
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelThirtyNine);
 		// Endless mode scores a point and jumps to a random build index from 2 to 86.
-		if(M1.endless == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.endless == true && !die && GUI.Button((Rect)randRect, ninja)){
 			M1.score += 1;
 			roulette = Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
 		// Gauntlet always continues to the following stage.
-		if(M1.gauntlet == true && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+		if(M1.gauntlet == true && !die && GUI.Button((Rect)randRect, ninja)){
 			Application.LoadLevel("Level 40");
 		}
 ////////////////////////////////////////////////////////////////

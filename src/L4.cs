@@ -248,14 +248,14 @@ public class L4 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelFour);
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// In endless mode this picks a build index from 2 to 86, not a level name.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 5");
 		}

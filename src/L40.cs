@@ -245,14 +245,14 @@ public class L40 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelForty);
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score++;
 			// The endless jump uses build indices 2 to 86, since 87 is excluded.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 41");
 		}

@@ -234,7 +234,7 @@ public class L48 : UnityEngine.MonoBehaviour
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelFortyEight);
         if (M1.endless)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 M1.score++;
                 // Range(2, 87) gives 2 to 86. These are build indices, not "Level N" names.
@@ -244,7 +244,7 @@ public class L48 : UnityEngine.MonoBehaviour
         }
         if (M1.gauntlet)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 // The fixed-order run always continues to level 49 from here.
                 UnityEngine.Application.LoadLevel("Level 49");

@@ -230,7 +230,7 @@ public class L49 : UnityEngine.MonoBehaviour
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelFortyNine);
         if (M1.endless)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 M1.score++;
                 // Integer range 2 to 86, loaded as a build index.
@@ -240,7 +240,7 @@ public class L49 : UnityEngine.MonoBehaviour
         }
         if (M1.gauntlet)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 // The fixed-order run always moves on to level 50.
                 UnityEngine.Application.LoadLevel("Level 50");

@@ -229,7 +229,7 @@ public class L5 : UnityEngine.MonoBehaviour
         UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), levelFive);
         if (M1.endless)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 M1.score++;
                 // Integer range 2 to 86, loaded by build index rather than name.
@@ -239,7 +239,7 @@ public class L5 : UnityEngine.MonoBehaviour
         }
         if (M1.gauntlet)
         {
-            if (!die && UnityEngine.GUI.Button(((UnityEngine.Rect)(randRect)), ninja))
+            if (!die && UnityEngine.GUI.Button((UnityEngine.Rect)randRect, ninja))
             {
                 // The fixed-order run always goes on to level 6.
                 UnityEngine.Application.LoadLevel("Level 6");

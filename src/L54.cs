@@ -270,14 +270,14 @@ public void OnGUI () {
 		//random ninja buttons
 		if (M1.endless == true){
 			// Endless mode adds a point and loads a build index from 2 to 86.
-			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button ((Rect)randRect, ninja)){
 				M1.score = M1.score+1;
 				roulette = Random.Range(2, 87);
 				Application.LoadLevel(roulette);
 			}
 		}
 		if (M1.gauntlet == true){
-			if (!die && GUI.Button (new Rect ((Rect)randRect), ninja)){
+			if (!die && GUI.Button ((Rect)randRect, ninja)){
 				
 				Application.LoadLevel("Level 55");
 				}

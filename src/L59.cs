@@ -161,7 +161,7 @@ public class L59 : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelFiftyNine);
 		
-		if ((M1.endless == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja))) {
+		if ((M1.endless == true) && (!die && GUI.Button((Rect)randRect, ninja))) {
 			M1.score++;
 			
 			// Loads by build index, not by name; the exclusive bound gives indices 2..86.
@@ -169,7 +169,7 @@ public class L59 : MonoBehaviour {
 			Application.LoadLevel(roulette);
 		}
 		
-		if ((M1.gauntlet == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja)))
+		if ((M1.gauntlet == true) && (!die && GUI.Button((Rect)randRect, ninja)))
 			Application.LoadLevel("Level 60");
 		
 		// The hidden ninja spot: x is the screen width divided by 1.04, about 96% across, and y is

@@ -153,7 +153,7 @@ public class L6 : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSix);
 		
-		if ((M1.endless == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja))) {
+		if ((M1.endless == true) && (!die && GUI.Button((Rect)randRect, ninja))) {
 			M1.score++;
 			
 			// Build indices 2..86, because the upper bound is exclusive.
@@ -162,7 +162,7 @@ public class L6 : MonoBehaviour {
 		}
 		
 		// In gauntlet, levels are played in fixed order, so this one leads to Level 7.
-		if ((M1.gauntlet == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja)))
+		if ((M1.gauntlet == true) && (!die && GUI.Button((Rect)randRect, ninja)))
 			Application.LoadLevel("Level 7");
 		
 		// The hidden ninja: x is width/25 minus 12 and y is height/1.26 minus 12, which puts it

@@ -153,7 +153,7 @@ public class L60 : MonoBehaviour {
 		
 		GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixty);
 		
-		if ((M1.endless == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja))) {
+		if ((M1.endless == true) && (!die && GUI.Button((Rect)randRect, ninja))) {
 			M1.score++;
 			
 			// Endless mode jumps by build index within 2..86, not limited to unsolved or same-tier
@@ -164,7 +164,7 @@ public class L60 : MonoBehaviour {
 		
 		// Gauntlet mode moves on to Level 61, the next level in the fixed sequence, which lies
 		// past this tier.
-		if ((M1.gauntlet == true) && (!die && GUI.Button(new Rect((Rect)randRect), ninja)))
+		if ((M1.gauntlet == true) && (!die && GUI.Button((Rect)randRect, ninja)))
 			Application.LoadLevel("Level 61");
 		
 		// The hidden ninja spot: width/1.07 is about 93% across and height/1.22 about 82% down.

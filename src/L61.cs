@@ -94,8 +94,8 @@ public class L61 : MonoBehaviour {
         GUI.skin = mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixtyOne);
         // Endless mode picks a build index from 2 to 86 and loads it by index, not by name.
-        if(M1.endless) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
-        if(M1.gauntlet) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 62"); }
+        if(M1.endless) { if(!die && GUI.Button((Rect)randRect, ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
+        if(M1.gauntlet) { if(!die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 62"); }
         // This is the hidden ninja. The click only sets the flags, and Update performs the
         // roulette load on a later frame.
         if (!die && GUI.Button(new Rect(Screen.width/5.5f, Screen.height/1.35f, 48, 48), ninja)) {

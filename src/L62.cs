@@ -91,8 +91,8 @@ public class L62 : MonoBehaviour {
         GUI.skin = mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixtyTwo);
         // Endless mode loads by build index, chosen from 2 to 86.
-        if(M1.endless) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
-        if(M1.gauntlet) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 63"); }
+        if(M1.endless) { if(!die && GUI.Button((Rect)randRect, ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
+        if(M1.gauntlet) { if(!die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 63"); }
         // Screen.width-36 places the 48-pixel button partly off the right and bottom edges. The
         // click only sets state, and Update does the roulette load later.
         if (!die && GUI.Button(new Rect(Screen.width-36, Screen.height-36, 48, 48), ninja)) {

@@ -92,8 +92,8 @@ public class L63 : MonoBehaviour {
         GUI.skin = mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixtyThree);
         // Endless mode loads a build index from 2 to 86.
-        if(M1.endless) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
-        if(M1.gauntlet) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 64"); }
+        if(M1.endless) { if(!die && GUI.Button((Rect)randRect, ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
+        if(M1.gauntlet) { if(!die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 64"); }
         // A y value of -16 leaves the top third of the button off screen. The click only sets
         // flags, and Update loads the next level.
         if (!die && GUI.Button(new Rect(Screen.width/1.45f, -16, 48, 48), ninja)) {

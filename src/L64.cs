@@ -89,8 +89,8 @@ public class L64 : MonoBehaviour {
         GUI.skin = mySkin;
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), levelSixtyFour);
         // Endless mode loads by build index, from 2 to 86.
-        if(M1.endless) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
-        if(M1.gauntlet) { if(!die && GUI.Button(new Rect((Rect)randRect), ninja)) Application.LoadLevel("Level 65"); }
+        if(M1.endless) { if(!die && GUI.Button((Rect)randRect, ninja)) { M1.score++; roulette = Random.Range(2, 87); Application.LoadLevel(roulette); } }
+        if(M1.gauntlet) { if(!die && GUI.Button((Rect)randRect, ninja)) Application.LoadLevel("Level 65"); }
         // The button sits in the top-left corner, with 16 pixels off each edge. The click sets
         // state, and Update performs the load.
         if (!die && GUI.Button(new Rect(-16, -16, 48, 48), ninja)) {

@@ -162,7 +162,7 @@ public class L65 : MonoBehaviour
                 Time.timeScale = currentTimeScale;
                 paused = false;
                 pauseTime = 0;
-                var t = new WaitForSeconds(0.5f);
+                new WaitForSeconds(0.5f);
                 print(paused);
             }
             

@@ -160,7 +160,7 @@ public class L66 : MonoBehaviour
                 Time.timeScale = currentTimeScale;
                 paused = false;
                 pauseTime = 0;
-                var t = new WaitForSeconds(0.5f);
+                new WaitForSeconds(0.5f);
                 print(paused);
             }
             

@@ -161,7 +161,7 @@ public class L68 : MonoBehaviour
                 Time.timeScale = currentTimeScale;
                 paused = false;
                 pauseTime = 0;
-                var t = new WaitForSeconds(0.5f);
+                new WaitForSeconds(0.5f);
                 print(paused);
             }
             

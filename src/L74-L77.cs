@@ -105,14 +105,10 @@ public class L74 : MonoBehaviour
 		{
 			Time.timeScale = currentTimeScale;
 		}
-		int touchCount;
-		int touchIndex;
-		touchIndex = 0;
 		Touch[] touches = Input.touches;
-		for (touchCount = touches.Length; touchIndex < touchCount; touchIndex = touchIndex + 1)
+		for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 		{
-			Touch touch;
-			touch = touches[touchIndex];
+			Touch touch = touches[touchIndex];
 			if (guiTexture.HitTest(touch.position))
 			{
 			}
@@ -234,7 +230,7 @@ public class L74 : MonoBehaviour
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventyFour);
 		// randRect is set only when gauntlet or endless is on, and the unboxing here runs only
 		// under those same flags.
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score = M1.score + 1;
 			// This is a build index, not a level name. The int overload excludes 87, so indices
@@ -242,7 +238,7 @@ public class L74 : MonoBehaviour
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			// Gauntlet advances in fixed order to the next level rather than picking at random.
 			Application.LoadLevel("Level 75");
@@ -406,14 +402,10 @@ public class L75 : MonoBehaviour
 		{
 			Time.timeScale = currentTimeScale;
 		}
-		int touchCount;
-		int touchIndex;
-		touchIndex = 0;
 		Touch[] touches = Input.touches;
-		for (touchCount = touches.Length; touchIndex < touchCount; touchIndex = touchIndex + 1)
+		for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 		{
-			Touch touch;
-			touch = touches[touchIndex];
+			Touch touch = touches[touchIndex];
 			if (guiTexture.HitTest(touch.position))
 			{
 			}
@@ -529,14 +521,14 @@ public class L75 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventyFive);
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score = M1.score + 1;
 			// Endless mode loads by build index 2..86, and any level can come up, solved or not.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 76");
 		}
@@ -690,14 +682,10 @@ public class L76 : MonoBehaviour
 		{
 			Time.timeScale = currentTimeScale;
 		}
-		int touchCount;
-		int touchIndex;
-		touchIndex = 0;
 		Touch[] touches = Input.touches;
-		for (touchCount = touches.Length; touchIndex < touchCount; touchIndex = touchIndex + 1)
+		for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 		{
-			Touch touch;
-			touch = touches[touchIndex];
+			Touch touch = touches[touchIndex];
 			if (guiTexture.HitTest(touch.position))
 			{
 			}
@@ -814,14 +802,14 @@ public class L76 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventySix);
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score = M1.score + 1;
 			// The chosen build index falls in 2..86.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 77");
 		}
@@ -972,14 +960,10 @@ public class L77 : MonoBehaviour
 		{
 			Time.timeScale = currentTimeScale;
 		}
-		int touchCount;
-		int touchIndex;
-		touchIndex = 0;
 		Touch[] touches = Input.touches;
-		for (touchCount = touches.Length; touchIndex < touchCount; touchIndex = touchIndex + 1)
+		for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 		{
-			Touch touch;
-			touch = touches[touchIndex];
+			Touch touch = touches[touchIndex];
 			if (guiTexture.HitTest(touch.position))
 			{
 			}
@@ -1096,14 +1080,14 @@ public class L77 : MonoBehaviour
 	{
 		GUI.skin = mySkin;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), levelSeventySeven);
-		if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.endless && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			M1.score = M1.score + 1;
 			// The int Random.Range excludes 87.
 			roulette = UnityEngine.Random.Range(2, 87);
 			Application.LoadLevel(roulette);
 		}
-		if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja))
+		if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja))
 		{
 			Application.LoadLevel("Level 78");
 		}

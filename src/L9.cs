@@ -205,13 +205,13 @@ public class L9 : MonoBehaviour
 	
             // Each endless find adds one point and jumps to a random build index from 2 to 86,
             // because the upper bound is excluded.
-            if (M1.endless && !die && GUI.Button(new Rect((Rect)randRect), ninja)) { //Random Level Finished
+            if (M1.endless && !die && GUI.Button((Rect)randRect, ninja)) { //Random Level Finished
             	M1.score = M1.score + 1;
                 roulette = Random.Range(2, 87);
                 Application.LoadLevel(roulette);
             }
             // Gauntlet runs in fixed order, so this level moves on to Level 10.
-            if (M1.gauntlet && !die && GUI.Button(new Rect((Rect)randRect), ninja)){
+            if (M1.gauntlet && !die && GUI.Button((Rect)randRect, ninja)){
             	Application.LoadLevel("Level 10");
            	}
 

@@ -280,8 +280,4 @@ public class L13 : MonoBehaviour
         // Drawn last so the death overlay covers the pause menu too.
         if (this.die) GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.dead);
     }
-    
-    public virtual void Main()
-    {
-    }
 }

@@ -21,9 +21,6 @@ public class L15 : UnityEngine.MonoBehaviour
 	public bool die;
 	public UnityEngine.Texture dead;
 	public object randRect;
-	public L15()
-	{
-	}
 	public virtual void Start()
 	{
 		roulette = 0;
@@ -311,8 +308,5 @@ public class L15 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), dead);
 		}
-	}
-	public virtual void Main()
-	{
 	}
 }

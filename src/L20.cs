@@ -297,8 +297,4 @@ public class L20 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.dead);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

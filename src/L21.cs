@@ -290,8 +290,4 @@ public class L21 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.dead);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

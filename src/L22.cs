@@ -289,8 +289,4 @@ public class L22 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), this.dead);
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

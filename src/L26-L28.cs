@@ -229,10 +229,6 @@ public class L26 : MonoBehaviour {
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), dead);
 		}
 	}
-	/// <summary>
-	/// Main does nothing here.
-	/// </summary>
-	public virtual void Main (){}
 }
 /// <summary>
 /// Same flow as L26; gauntlet moves on to Level 28, and the hit box sits near the top right.
@@ -443,7 +439,6 @@ public class L27 : MonoBehaviour {
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), dead);
 		}
 	}
-	public virtual void Main (){}
 }
 /// <summary>
 /// Same flow again; gauntlet moves on to Level 29.
@@ -651,5 +646,4 @@ public class L28 : MonoBehaviour {
 			GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), dead);
 		}
 	}
-	public virtual void Main (){}
 }

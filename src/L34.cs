@@ -38,10 +38,6 @@ public class L34 : MonoBehaviour
 
 	public object randRect;
 
-	public L34()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;

@@ -34,10 +34,6 @@ public class L35 : MonoBehaviour
 
 	public object randRect;
 
-	public L35()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;

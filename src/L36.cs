@@ -38,10 +38,6 @@ public class L36 : MonoBehaviour
 
 	public object randRect;
 
-	public L36()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;

@@ -316,8 +316,4 @@ public class L4 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

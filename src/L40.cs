@@ -317,8 +317,4 @@ public class L40 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -315,8 +315,4 @@ public class L41 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -312,8 +312,4 @@ public class L48 : UnityEngine.MonoBehaviour
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), dead);
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

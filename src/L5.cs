@@ -305,8 +305,4 @@ public class L5 : UnityEngine.MonoBehaviour
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, UnityEngine.Screen.width, UnityEngine.Screen.height), dead);
         }
     }
-    
-    public virtual void Main()
-    {
-    }
 }

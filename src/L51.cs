@@ -179,8 +179,4 @@ public class L51 : MonoBehaviour
 		// Drawn after everything else, so it sits on top.
 		if (die) GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

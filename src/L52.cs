@@ -180,8 +180,4 @@ public class L52 : MonoBehaviour
 		// Drawn last, so it covers the level and the pause menu.
 		if (die) GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

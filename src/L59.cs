@@ -222,7 +222,4 @@ public class L59 : MonoBehaviour {
 		if (die == true)
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 	}
-	
-	public void Main() {
-	}
 }

@@ -213,7 +213,4 @@ public class L6 : MonoBehaviour {
 		if (die == true)
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 	}
-	
-	public void Main() {
-	}
 }

@@ -215,7 +215,4 @@ public class L60 : MonoBehaviour {
 		if (die == true)
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 	}
-	
-	public void Main() {
-	}
 }

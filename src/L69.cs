@@ -37,10 +37,6 @@ public class L69 : MonoBehaviour
 
 	public object randRect;
 
-	public L69()
-	{
-	}
-
 	public virtual void Start()
 	{
 		roulette = 0;
@@ -277,9 +273,5 @@ public class L69 : MonoBehaviour
 		{
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -36,10 +36,6 @@ public class L7 : MonoBehaviour
 
 	public object randRect;
 
-	public L7()
-	{
-	}
-
 	public virtual void Start()
 	{
 		roulette = 0;
@@ -294,9 +290,5 @@ public class L7 : MonoBehaviour
 		{
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -36,10 +36,6 @@ public class L70 : MonoBehaviour
 
 	public object randRect;
 
-	public L70()
-	{
-	}
-
 	public virtual void Start()
 	{
 		roulette = 0;
@@ -273,9 +269,5 @@ public class L70 : MonoBehaviour
 		{
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), dead);
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

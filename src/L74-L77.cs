@@ -37,10 +37,6 @@ public class L74 : MonoBehaviour
 
 	public object randRect;
 
-	public L74()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;
@@ -340,10 +336,6 @@ public class L75 : MonoBehaviour
 
 	public object randRect;
 
-	public L75()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;
@@ -621,10 +613,6 @@ public class L76 : MonoBehaviour
 
 	public object randRect;
 
-	public L76()
-	{
-	}
-
 	public void Start()
 	{
 		roulette = 0;
@@ -900,10 +888,6 @@ public class L77 : MonoBehaviour
 	public GUISkin swordSkin;
 
 	public object randRect;
-
-	public L77()
-	{
-	}
 
 	public void Start()
 	{

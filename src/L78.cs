@@ -281,8 +281,4 @@ public class L78 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -279,8 +279,4 @@ public class L79 : MonoBehaviour
 			GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), dead);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -101,9 +101,7 @@ public class L23 : MonoBehaviour
 			Time.timeScale = currentTimeScale;
 		}
 		Touch[] touches = Input.touches;
-		int i = 0;
-		int count = touches.Length;
-		for (; i < count; i++)
+		for (int i = 0; i < touches.Length; i++)
 		{
 			Touch touch = touches[i];
 			// The hit result is not used.

@@ -93,9 +93,7 @@ public class L25 : MonoBehaviour
 			Time.timeScale = currentTimeScale;
 		}
 		Touch[] touches = Input.touches;
-		int i = 0;
-		int count = touches.Length;
-		for (; i < count; i++)
+		for (int i = 0; i < touches.Length; i++)
 		{
 			Touch touch = touches[i];
 			if (guiTexture.HitTest(touch.position))

@@ -98,11 +98,10 @@ public class L41 : MonoBehaviour
 		{
 			Time.timeScale = currentTimeScale;
 		}
-		int num = 0;
 		Touch[] touches = Input.touches;
-		for (int length = touches.Length; num < length; num++)
+		for (int touchIndex = 0; touchIndex < touches.Length; touchIndex++)
 		{
-			Touch touch = touches[num];
+			Touch touch = touches[touchIndex];
 			if (!paused)
 			{
 			}

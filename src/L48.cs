@@ -88,8 +88,7 @@ public class L48 : UnityEngine.MonoBehaviour
         }
         int index = 0;
         UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-        int touchCount = touches.Length;
-        while (index < touchCount)
+        while (index < touches.Length)
         {
             if (guiTexture.HitTest(touches[index].position))
             {

@@ -86,8 +86,7 @@ public class L49 : UnityEngine.MonoBehaviour
         }
         int index = 0;
         UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-        int touchCount = touches.Length;
-        while (index < touchCount)
+        while (index < touches.Length)
         {
             if (guiTexture.HitTest(touches[index].position))
             {

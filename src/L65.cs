@@ -68,10 +68,10 @@ public class L65 : MonoBehaviour
         if (paused) Time.timeScale = 0f;
         if (!paused) Time.timeScale = currentTimeScale;
         
-        foreach (Touch i in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
             if (!paused) { }
-            if (guiTexture.HitTest(i.position)) { }
+            if (guiTexture.HitTest(touch.position)) { }
         }
 
         // Each branch loads only a level whose done flag is still false. While roulette is 0 after

@@ -68,10 +68,10 @@ public class L66 : MonoBehaviour
         if (paused) Time.timeScale = 0f;
         if (!paused) Time.timeScale = currentTimeScale;
         
-        foreach (Touch i in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
             if (!paused) { }
-            if (guiTexture.HitTest(i.position)) { }
+            if (guiTexture.HitTest(touch.position)) { }
         }
 
         // Only unfinished levels are loaded. The initial roulette of 0 matches nothing.

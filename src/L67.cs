@@ -68,10 +68,10 @@ public class L67 : MonoBehaviour
         if (paused) Time.timeScale = 0f;
         if (!paused) Time.timeScale = currentTimeScale;
         
-        foreach (Touch i in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
             if (!paused) { }
-            if (guiTexture.HitTest(i.position)) { }
+            if (guiTexture.HitTest(touch.position)) { }
         }
 
         // Loads the rolled level only if it is unfinished. A roulette of 0 from Start matches no

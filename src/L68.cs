@@ -67,10 +67,10 @@ public class L68 : MonoBehaviour
         if (paused) Time.timeScale = 0f;
         if (!paused) Time.timeScale = currentTimeScale;
         
-        foreach (Touch i in Input.touches)
+        foreach (Touch touch in Input.touches)
         {
             if (!paused) { }
-            if (guiTexture.HitTest(i.position)) { }
+            if (guiTexture.HitTest(touch.position)) { }
         }
 
         // Only levels whose done flag is still false get loaded. The starting roulette of 0 loads

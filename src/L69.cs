@@ -85,8 +85,7 @@ public class L69 : MonoBehaviour
 		}
 		int index = 0;
 		Touch[] touches = Input.touches;
-		int length = touches.Length;
-		while (index < length)
+		while (index < touches.Length)
 		{
 			Touch touch = touches[index];
 			if (guiTexture.HitTest(touch.position))

@@ -9,34 +9,20 @@ using Random = UnityEngine.Random;
 [Serializable]
 public class L46 : MonoBehaviour
 {
-    /** @type {Texture} */
     public Texture levelFortySix;
-    /** @type {Texture} */
     public Texture ninja;
-    /** @type {GUISkin} */
     public GUISkin mySkin;
-    /** @type {int} */
     public int roulette;
-    /** @type {bool} */
     [NonSerialized]
     public static bool lFortySix = false;
-    /** @type {bool} */
     public bool paused;
-    /** @type {float} */
     public float currentTimeScale;
-    /** @type {float} */
     public float pauseTime;
-    /** @type {Texture} */
     public Texture bamboo;
-    /** @type {float} */
     public float timer;
-    /** @type {bool} */
     public bool die;
-    /** @type {Texture} */
     public Texture dead;
-    /** @type {GUISkin} */
     public GUISkin swordSkin;
-    /** @type {UnityEngine.Rect} */
     public Rect randRect;
 
     /// <summary>

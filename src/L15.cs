@@ -252,7 +252,7 @@ public class L15 : UnityEngine.MonoBehaviour
 		{
 			L15.lFifteen = true;
 			roulette = UnityEngine.Random.Range(1, 31);
-			UnityEngine.MonoBehaviour.print(roulette);
+			print(roulette);
 			M1.easyDone++;
 			// Timed play needs 30 hits and untimed play needs 14. The saved value only ever rises:
 			// 2 for timed, 1 for untimed. GetInt gives 0 when the key is unset.
@@ -289,7 +289,7 @@ public class L15 : UnityEngine.MonoBehaviour
 				paused = false;
 				pauseTime = 0;
 				new UnityEngine.WaitForSeconds(0.5f);
-				UnityEngine.MonoBehaviour.print(paused);
+				print(paused);
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
 			{

@@ -248,7 +248,7 @@ public class L16 : UnityEngine.MonoBehaviour
 		{
 			L16.lSixteen = true;
 			roulette = UnityEngine.Random.Range(1, 31);
-			UnityEngine.MonoBehaviour.print(roulette);
+			print(roulette);
 			M1.easyDone++;
 			// The goals are 30 hits timed and 14 untimed. The stored value is only raised: 2 for
 			// timed, 1 for untimed. A missing key reads as 0.
@@ -285,7 +285,7 @@ public class L16 : UnityEngine.MonoBehaviour
 				paused = false;
 				pauseTime = 0;
 				new UnityEngine.WaitForSeconds(0.5f);
-				UnityEngine.MonoBehaviour.print(paused);
+				print(paused);
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
 			{

@@ -247,7 +247,7 @@ public class L17 : UnityEngine.MonoBehaviour
 		{
 			L17.lSeventeen = true;
 			roulette = UnityEngine.Random.Range(1, 31);
-			UnityEngine.MonoBehaviour.print(roulette);
+			print(roulette);
 			M1.easyDone++;
 			// The goal is 30 hits timed or 14 untimed. The saved value is never lowered: 2 for
 			// timed, 1 for untimed. An unset key returns 0.
@@ -284,7 +284,7 @@ public class L17 : UnityEngine.MonoBehaviour
 				paused = false;
 				pauseTime = 0;
 				new UnityEngine.WaitForSeconds(0.5f);
-				UnityEngine.MonoBehaviour.print(paused);
+				print(paused);
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
 			{

@@ -65,13 +65,13 @@ public class L48 : UnityEngine.MonoBehaviour
         // the window, and a single click lapses back to 0.
         if (UnityEngine.Input.GetKeyDown("mouse 0"))
         {
-            if (!(paused) && pauseTime == 0)
+            if (!paused && pauseTime == 0)
             {
                 pauseTime = UnityEngine.Time.time + 0.3f;
             }
             else
             {
-                if (!(paused) && !(pauseTime < UnityEngine.Time.time))
+                if (!paused && !(pauseTime < UnityEngine.Time.time))
                 {
                     paused = !die;
                 }
@@ -82,7 +82,7 @@ public class L48 : UnityEngine.MonoBehaviour
         {
             UnityEngine.Time.timeScale = 0;
         }
-        if (!(paused))
+        if (!paused)
         {
             UnityEngine.Time.timeScale = currentTimeScale;
         }
@@ -254,7 +254,7 @@ public class L48 : UnityEngine.MonoBehaviour
             paused = false;
             lFortyEight = true;
             roulette = UnityEngine.Random.Range(31, 61);
-            UnityEngine.MonoBehaviour.print(roulette);
+            print(roulette);
             M1.medDone++;
             // The timed run needs 30 medium finds and the untimed run 14. The saved tier is only
             // raised, never lowered, so a weaker finish keeps an earlier 4.
@@ -290,7 +290,7 @@ public class L48 : UnityEngine.MonoBehaviour
                 paused = false;
                 pauseTime = 0;
                 new UnityEngine.WaitForSeconds(0.5f);
-                UnityEngine.MonoBehaviour.print(paused);
+                print(paused);
             }
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
@@ -299,7 +299,7 @@ public class L48 : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (!(paused))
+            if (!paused)
             {
                 UnityEngine.GUI.skin = mySkin;
             }

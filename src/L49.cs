@@ -63,13 +63,13 @@ public class L49 : UnityEngine.MonoBehaviour
         // which lapses to 0.
         if (UnityEngine.Input.GetKeyDown("mouse 0"))
         {
-            if (!(paused) && pauseTime == 0)
+            if (!paused && pauseTime == 0)
             {
                 pauseTime = UnityEngine.Time.time + 0.3f;
             }
             else
             {
-                if (!(paused) && !(pauseTime < UnityEngine.Time.time))
+                if (!paused && !(pauseTime < UnityEngine.Time.time))
                 {
                     paused = !die;
                 }
@@ -80,7 +80,7 @@ public class L49 : UnityEngine.MonoBehaviour
         {
             UnityEngine.Time.timeScale = 0;
         }
-        if (!(paused))
+        if (!paused)
         {
             UnityEngine.Time.timeScale = currentTimeScale;
         }
@@ -250,7 +250,7 @@ public class L49 : UnityEngine.MonoBehaviour
             paused = false;
             lFortyNine = true;
             roulette = UnityEngine.Random.Range(31, 61);
-            UnityEngine.MonoBehaviour.print(roulette);
+            print(roulette);
             M1.medDone++;
             // The timed run completes after 30 medium finds, the untimed run after 14. The saved
             // tier only goes up, to 4 or 3.
@@ -286,7 +286,7 @@ public class L49 : UnityEngine.MonoBehaviour
                 paused = false;
                 pauseTime = 0;
                 new UnityEngine.WaitForSeconds(0.5f);
-                UnityEngine.MonoBehaviour.print(paused);
+                print(paused);
             }
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
@@ -295,7 +295,7 @@ public class L49 : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (!(paused))
+            if (!paused)
             {
                 UnityEngine.GUI.skin = mySkin;
             }

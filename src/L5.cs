@@ -62,13 +62,13 @@ public class L5 : UnityEngine.MonoBehaviour
         // The pause opens on a second click within 0.3 seconds. A lone click only arms the window.
         if (UnityEngine.Input.GetKeyDown("mouse 0"))
         {
-            if (!(paused) && pauseTime == 0)
+            if (!paused && pauseTime == 0)
             {
                 pauseTime = UnityEngine.Time.time + 0.3f;
             }
             else
             {
-                if (!(paused) && !(pauseTime < UnityEngine.Time.time))
+                if (!paused && !(pauseTime < UnityEngine.Time.time))
                 {
                     paused = !die;
                 }
@@ -79,7 +79,7 @@ public class L5 : UnityEngine.MonoBehaviour
         {
             UnityEngine.Time.timeScale = 0;
         }
-        if (!(paused))
+        if (!paused)
         {
             UnityEngine.Time.timeScale = currentTimeScale;
         }
@@ -248,7 +248,7 @@ public class L5 : UnityEngine.MonoBehaviour
         {
             lFive = true;
             roulette = UnityEngine.Random.Range(1, 31);
-            UnityEngine.MonoBehaviour.print(roulette);
+            print(roulette);
             M1.easyDone++;
             // The timed run needs 30 easy finds, the untimed run 14. The saved tier is raised to 2
             // or 1 but never lowered.
@@ -284,7 +284,7 @@ public class L5 : UnityEngine.MonoBehaviour
                 paused = false;
                 pauseTime = 0;
                 new UnityEngine.WaitForSeconds(0.5f);
-                UnityEngine.MonoBehaviour.print(paused);
+                print(paused);
             }
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width / 2 - 256, UnityEngine.Screen.height / 2 + 48, 512, 48), "Main Menu"))
             {
@@ -293,7 +293,7 @@ public class L5 : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (!(paused))
+            if (!paused)
             {
                 UnityEngine.GUI.skin = mySkin;
             }

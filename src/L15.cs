@@ -82,17 +82,15 @@ public class L15 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Time.timeScale = currentTimeScale;
 		}
+		UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+		for (int i = 0; i < touches.Length; i++)
 		{
-			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-			for (int i = 0; i < touches.Length; i++)
+			UnityEngine.Touch theTouch = touches[i];
+			if (!paused)
 			{
-				UnityEngine.Touch theTouch = touches[i];
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(theTouch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(theTouch.position))
+			{
 			}
 		}
 		// roulette is 0 until a hit, so none of these loads fire before then. A level already

@@ -79,17 +79,15 @@ public class L16 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Time.timeScale = currentTimeScale;
 		}
+		UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+		for (int i = 0; i < touches.Length; i++)
 		{
-			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-			for (int i = 0; i < touches.Length; i++)
+			UnityEngine.Touch theTouch = touches[i];
+			if (!paused)
 			{
-				UnityEngine.Touch theTouch = touches[i];
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(theTouch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(theTouch.position))
+			{
 			}
 		}
 		// roulette stays 0 until a hit, so nothing loads earlier. Completed levels are passed

@@ -79,17 +79,15 @@ public class L17 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Time.timeScale = currentTimeScale;
 		}
+		UnityEngine.Touch[] touches = UnityEngine.Input.touches;
+		for (int i = 0; i < touches.Length; i++)
 		{
-			UnityEngine.Touch[] touches = UnityEngine.Input.touches;
-			for (int i = 0; i < touches.Length; i++)
+			UnityEngine.Touch theTouch = touches[i];
+			if (!paused)
 			{
-				UnityEngine.Touch theTouch = touches[i];
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(theTouch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(theTouch.position))
+			{
 			}
 		}
 		// Nothing loads while roulette is 0, which it is until a hit. Finished levels are skipped.

@@ -75,13 +75,11 @@ public class L50 : MonoBehaviour
 		if (!paused) Time.timeScale = currentTimeScale;
 		foreach (Touch touch in Input.touches)
 		{
+			if (!paused)
 			{
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(touch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(touch.position))
+			{
 			}
 		}
 		// These checks run before the reroll at the bottom, so each roll is tested on the next

@@ -75,13 +75,11 @@ public class L51 : MonoBehaviour
 		if (!paused) Time.timeScale = currentTimeScale;
 		foreach (Touch touch in Input.touches)
 		{
+			if (!paused)
 			{
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(touch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(touch.position))
+			{
 			}
 		}
 		// The roll from the previous frame is tested here before a new one is drawn. Finished

@@ -76,13 +76,11 @@ public class L52 : MonoBehaviour
 		if (!paused) Time.timeScale = currentTimeScale;
 		foreach (Touch touch in Input.touches)
 		{
+			if (!paused)
 			{
-				if (!paused)
-				{
-				}
-				if (guiTexture.HitTest(touch.position))
-				{
-				}
+			}
+			if (guiTexture.HitTest(touch.position))
+			{
 			}
 		}
 		// These test the previous frame's roll, so a roll onto a finished level is simply replaced
